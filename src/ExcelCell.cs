@@ -1,0 +1,95 @@
+using System;
+
+namespace telmeNex
+{
+    /**
+     * Class represents Excel cell data
+     * B1- Alpha, the B is register, and 1 is row.
+    **/
+    public class ExcelCell
+    {
+        /// <summary>
+        /// Tracks a cell position and gives it as an A1-style address. The start row and column are
+        /// kept so the position can be reset.
+        /// </summary>
+        private int m_StartRow = 1;
+        private int m_StartCollumn = 1;
+        private int m_Collumn = 1;
+        private int m_Row = 1;
+
+        //Table of collumn Attributes, for numeric conversion for Excel 
+        private string[] Letters = { "A", "B", "C", "D", "E", "F", "G", "H", "I", 
+                                 "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", 
+                                 "T", "U", "V", "W", "X", "Y", "Z"};
+
+        //Constructor
+        public ExcelCell()
+        {
+        }
+        //Constructor
+        public ExcelCell(int row, int collumn)
+        {
+            this.m_Row = row;
+            this.m_Collumn = collumn;
+            this.m_StartRow = row;
+            this.m_StartCollumn = collumn;
+        }
+
+        //GET Excel String for actual clmn
+        private string ColumnToExcelColumn()
+        {
+            return IntToStr(this.m_Collumn).Trim();
+        }
+
+        public string Cell
+        {
+            get { return ColumnToExcelColumn() + this.m_Row.ToString(); }
+        }
+
+        //REF: http://stackoverflow.com/questions/7705182/how-to-convert-from-integer-to-excel-translated-string
+        private string IntToStr(int i)
+        {
+            string result = string.Empty;
+            if ((i >= 1) && (i <= 26))
+            {
+                return Letters[i - 1];
+            }
+            else
+            {
+                if (i > 26)
+                {
+                    // For 28: (28-1)/26 = 1, which gives A, and (28-1)%26 = 1, which gives B, so
+                    // the result is AB.
+                    int whole = (i - 1) / 26;
+                    result = IntToStr(whole);
+                    return result + Letters[(i - 1) % 26];
+                }
+                else  //  Result should be 'string.Empty' if we pass 0, or any number below
+                    return string.Empty;
+            }
+        }
+
+        public void NextRow()
+        {
+            this.m_Row += 1;
+        }
+
+        public void NextCollumn()
+        {
+            this.m_Collumn += 1;
+        }
+
+        public void ResetRow()
+        {
+            this.m_Row = this.m_StartRow;
+        }
+
+        /// <summary>
+        /// Returns to the starting column, not to column 1.
+        /// </summary>
+        public void ResetCollumn()
+        {
+            this.m_Collumn = this.m_StartCollumn;
+        }
+    }//END OF CLASS
+}
