@@ -1542,18 +1542,18 @@ namespace telmeNex
                 }
 
                 // The header ID, name and department come from the last row. The totals come from
-                // the m_vkupno fields, which ParsedTextForExport also writes, so after an export
-                // they hold the last exported employee's totals.
+                // the labels that show the viewed employee's totals; the m_vkupno fields would not
+                // do, as ParsedTextForExport writes them for every exported employee.
                 dSIzvestaj.AddIzvestaj(toReport.VrabotenID,
                                        CConvertToKirilica.ConvertToKirilica(toReport.VrabotenImePrezime),
                                        toReport.VrabotenDepart,
-                                       m_vkupnoVreme,
-                                       m_vkupnoDenovi.ToString(),
+                                       lblVkupnoCasovi.Text,
+                                       lblVkupnoDenovi.Text,
                                        txtOdDatum.Text,
                                        txtDoDatum.Text,
-                                       m_vkupnoRedovno,
-                                       m_vkupnoPrekuvremeno,
-                                       m_vkupnoNokna);
+                                       lblVkupnoRedovno.Text,
+                                       lblVkupnoPrekuvremeno.Text,
+                                       lblVkupnoNokna.Text);
 
                 frmPrintEx.AddDataSource(dSIzvestaj);
                 frmPrintEx.PrintDocument();                
@@ -1777,7 +1777,7 @@ namespace telmeNex
                             prBarExport.PerformStep();
 
                             // Each employee's pairs are worked out again here, which also
-                            // overwrites the m_vkupno total fields.
+                            // overwrites the m_vkupno total fields; the report does not read them.
                             ArrayList row=ParsedTextForExport( vraboten.VrabotenID, odDatum, doDatum);
                             int counterRow = 0;
                             foreach (CVraboten toReport in row)
@@ -1935,12 +1935,11 @@ namespace telmeNex
                                 // redenbr numbers rows across all employees, starting at 1.
                                 redenbr += 1;
                                 toReport.RedenBroj = redenbr;
-                                // counterRow is shown before it is incremented, so the row part
-                                // starts at 0 here, unlike the text export.
+                                // The row part starts at 1, as in the text export.
+                                counterRow += 1;
                                 lblStatus.Text = counterVraboteni.ToString() + "/" + counterRow.ToString();
                                 this.Invoke((MethodInvoker)lblStatus.Refresh);
 
-                                counterRow += 1;
                                 m_exportToExcel.AddVrabotenToExcel(toReport);
                             }
                         }
