@@ -23,6 +23,20 @@ namespace telmeNex
             this.KeyPress += new KeyPressEventHandler(maskedtxtControl_KeyPress);
         }
 
+        /// <summary>
+        /// Mono's MaskedTextBox handles a typed character without raising KeyPress, so the control
+        /// raises its own KeyPress first; a key a handler marks as handled goes no further.
+        /// </summary>
+        public new event KeyPressEventHandler KeyPress;
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (KeyPress != null)
+                KeyPress(this, e);
+            if (!e.Handled)
+                base.OnKeyPress(e);
+        }
+
         private void maskedtxtControl_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Marking Enter as handled stops the key press from going any further.

@@ -21,9 +21,13 @@ namespace telmeNex.Tests
 
         /// <summary>
         /// Writes pelvaDex.xml where the program reads it: the sample logs, the default shifts.
+        /// The workbook template goes beside it too, as it ships beside pelvaDex.exe.
         /// </summary>
         public static void ZapisiPodesuvanja(string exportFolder)
         {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "EXCEL"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EXCEL", "pelvaDex.xls"),
+                Path.Combine(Application.StartupPath, "EXCEL", "pelvaDex.xls"), true);
             File.WriteAllText(Podesuvanja,
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Connection>\n" +
                 "  <FolderPath>" + Podatoci + "</FolderPath>\n  <ZaboravenStatus>8</ZaboravenStatus>\n" +
@@ -139,10 +143,13 @@ namespace telmeNex.Tests
                         string poraka = Poraka(forma);
                         if (poraka != null)
                             Poraki.Add(poraka);
+                        // Answered after this tick, so that a dialog the answer opens is
+                        // answered by later ticks.
+                        Form dijalog = forma;
                         if (odgovor != null)
-                            odgovor(forma);
+                            dijalog.BeginInvoke((MethodInvoker)delegate { odgovor(dijalog); });
                         else if (poraka != null)
-                            forma.Close();
+                            dijalog.Close();
                     }
                 };
                 m_Timer.Start();
