@@ -27,14 +27,15 @@ namespace telmeNex
         /// </summary>
         private int m_SledenaStavka;
 
-        private Font m_FontNaslov = new Font("Verdana", 12F, FontStyle.Bold);
-        private Font m_Font = new Font("Verdana", 8F);
-        private Font m_FontBold = new Font("Verdana", 8F, FontStyle.Bold);
+        // No bold at the size of the lines: under Mono, printing it beside the regular font turns
+        // the digits of the regular one into images in the PDF.
+        private Font m_FontNaslov = new Font(FontFamily.GenericSansSerif, 12F, FontStyle.Bold);
+        private Font m_Font = new Font(FontFamily.GenericSansSerif, 8F);
 
-        // Column titles and widths (hundredths of an inch) of a report line, in the order drawn.
+        // Column titles and widths (points) of a report line, in the order drawn.
         private string[] m_Naslovi = { "Рб", "Датум", "Влез", "Излез", "Присутен", "Редовна", "Прекувремена", "Ноќна", "Смена", "Опис" };
         private string[] m_Koloni = { "RedenBroj", "Datum", "Vlez", "Izlez", "Prisuten", "Redovna", "Prekuvremena", "Nokna", "Smena", "GreskaStatus" };
-        private int[] m_Sirini = { 40, 190, 70, 70, 80, 80, 100, 80, 80, 100 };
+        private int[] m_Sirini = { 30, 120, 55, 55, 60, 60, 85, 60, 80, 90 };
 
         public frmPrintingEx()
         {
@@ -86,34 +87,41 @@ namespace telmeNex
 
         private void m_PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            // Drawn in points: under Mono, text printed in the default unit lands elsewhere than
+            // lines do. The margins come in hundredths of an inch.
             Graphics g = e.Graphics;
-            float x = e.MarginBounds.Left;
-            float y = e.MarginBounds.Top;
-            float visina = m_Font.GetHeight(g) + 4;
+            g.PageUnit = GraphicsUnit.Point;
+            float x = e.MarginBounds.Left * 0.72F;
+            float y = e.MarginBounds.Top * 0.72F;
+            float desno = e.MarginBounds.Right * 0.72F;
+            float dolu = e.MarginBounds.Bottom * 0.72F;
+            float visina = m_Font.GetHeight(g) + 3;
 
             // The header stands on the first page only.
             if (m_SledenaStavka == 0)
             {
                 DataRow izvestaj = m_DataSource.Tables["Izvestaj"].Rows[0];
                 g.DrawString("Извештај за присуство на работно место", m_FontNaslov, Brushes.Black, x, y);
-                y += m_FontNaslov.GetHeight(g) + 10;
+                y += m_FontNaslov.GetHeight(g) + 8;
                 g.DrawString("Картичка: " + izvestaj["VrabotenID"] + "    Име и презиме: " + izvestaj["ImePrezime"]
-                    + "    Оддел: " + izvestaj["Oddel"], m_FontBold, Brushes.Black, x, y);
+                    + "    Оддел: " + izvestaj["Oddel"], m_Font, Brushes.Black, x, y);
                 y += visina;
                 g.DrawString("Период од " + izvestaj["OdDatum"] + " до " + izvestaj["DoDatum"], m_Font, Brushes.Black, x, y);
                 y += visina;
-                g.DrawString("Вкупно работни часови: " + izvestaj["VkupnoVreme"] + "    Вкупно денови: " + izvestaj["VkupnoDenovi"]
-                    + "    Редовна работа: " + izvestaj["VkupnoRedovno"] + "    Прекувремена работа: " + izvestaj["VkupnoPrekuvremeno"]
+                g.DrawString("Вкупно работни часови: " + izvestaj["VkupnoVreme"] + "    Вкупно денови: " + izvestaj["VkupnoDenovi"],
+                    m_Font, Brushes.Black, x, y);
+                y += visina;
+                g.DrawString("Редовна работа: " + izvestaj["VkupnoRedovno"] + "    Прекувремена работа: " + izvestaj["VkupnoPrekuvremeno"]
                     + "    Ноќна работа: " + izvestaj["VkupnoNokno"], m_Font, Brushes.Black, x, y);
-                y += visina + 10;
+                y += visina + 8;
             }
 
-            CrtajLinija(g, m_Naslovi, m_FontBold, x, y);
+            CrtajLinija(g, m_Naslovi, m_Font, x, y);
             y += visina;
-            g.DrawLine(Pens.Black, x, y - 2, e.MarginBounds.Right, y - 2);
+            g.DrawLine(Pens.Black, x, y - 2, desno, y - 2);
 
             DataTable stavki = m_DataSource.Tables["IzvestajStavki"];
-            while (m_SledenaStavka < stavki.Rows.Count && y + visina <= e.MarginBounds.Bottom)
+            while (m_SledenaStavka < stavki.Rows.Count && y + visina <= dolu)
             {
                 DataRow stavka = stavki.Rows[m_SledenaStavka];
                 string[] vrednosti = new string[m_Koloni.Length];
@@ -131,7 +139,7 @@ namespace telmeNex
         {
             for (int i = 0; i < vrednosti.Length; i++)
             {
-                g.DrawString(vrednosti[i], font, Brushes.Black, new RectangleF(x, y, m_Sirini[i], font.GetHeight(g) + 2));
+                g.DrawString(vrednosti[i], font, Brushes.Black, x, y);
                 x += m_Sirini[i];
             }
         }
