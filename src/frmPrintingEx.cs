@@ -35,7 +35,7 @@ namespace telmeNex
         // Column titles and widths (points) of a report line, in the order drawn.
         private string[] m_Naslovi = { "Рб", "Датум", "Влез", "Излез", "Присутен", "Редовна", "Прекувремена", "Ноќна", "Смена", "Опис" };
         private string[] m_Koloni = { "RedenBroj", "Datum", "Vlez", "Izlez", "Prisuten", "Redovna", "Prekuvremena", "Nokna", "Smena", "GreskaStatus" };
-        private int[] m_Sirini = { 30, 120, 55, 55, 60, 60, 85, 60, 80, 90 };
+        private int[] m_Sirini = { 30, 120, 55, 55, 60, 60, 95, 60, 80, 80 };
 
         public frmPrintingEx()
         {
@@ -76,6 +76,9 @@ namespace telmeNex
 
         private void btnPecati_Click(object sender, EventArgs e)
         {
+            // Mono's preview leaves its own controller on the document, which would draw the pages
+            // again instead of printing them.
+            m_PrintDocument.PrintController = new StandardPrintController();
             m_PrintDocument.PrinterSettings = new PrinterSettings();
             m_PrintDocument.Print();
         }
@@ -87,13 +90,13 @@ namespace telmeNex
 
         private void m_PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
-            // Drawn in points: under Mono, text printed in the default unit lands elsewhere than
-            // lines do. The margins come in hundredths of an inch.
+            // Drawn in points and as text alone: under Mono, printed text in the default unit, and
+            // lines beside text on the preview, land out of place. The margins come in hundredths
+            // of an inch.
             Graphics g = e.Graphics;
             g.PageUnit = GraphicsUnit.Point;
             float x = e.MarginBounds.Left * 0.72F;
             float y = e.MarginBounds.Top * 0.72F;
-            float desno = e.MarginBounds.Right * 0.72F;
             float dolu = e.MarginBounds.Bottom * 0.72F;
             float visina = m_Font.GetHeight(g) + 3;
 
@@ -117,8 +120,7 @@ namespace telmeNex
             }
 
             CrtajLinija(g, m_Naslovi, m_Font, x, y);
-            y += visina;
-            g.DrawLine(Pens.Black, x, y - 2, desno, y - 2);
+            y += visina + 3;
 
             DataTable stavki = m_DataSource.Tables["IzvestajStavki"];
             while (m_SledenaStavka < stavki.Rows.Count && y + visina <= dolu)

@@ -45,6 +45,9 @@ namespace telmeNex.Tests
                 Pregled(forma, "0012");
                 Form izvestaj = Izvestaj(forma);
                 Assert.True(izvestaj.Visible);
+                // The pages are shown before the print button is pressed.
+                izvestaj.Refresh();
+                Application.DoEvents();
                 Kontrola<Button>(izvestaj, "btnPecati").PerformClick();
                 izvestaj.Close();
                 forma.Dispose();
