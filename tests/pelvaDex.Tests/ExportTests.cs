@@ -15,15 +15,6 @@ namespace telmeNex.Tests
     /// </summary>
     public class ExportTests
     {
-        // The file dialog is accepted with the name it suggests; a message box is closed.
-        private static void Prifati(Form forma)
-        {
-            if (Poraka(forma) != null)
-                forma.Close();
-            else
-                ((Button)forma.AcceptButton).PerformClick();
-        }
-
         [Fact]
         public void VoTekstEdenRedPoParNaSekojVraboten()
         {

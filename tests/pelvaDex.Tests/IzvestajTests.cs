@@ -74,7 +74,7 @@ namespace telmeNex.Tests
         public void VkupnoOstanuvaNaPregledanotoPoExport()
         {
             string papka = NovaPapka();
-            using (new Dijalozi(f => { if (Poraka(f) != null) f.Close(); else ((Button)f.AcceptButton).PerformClick(); }))
+            using (new Dijalozi(Prifati))
             {
                 frmMain forma = GlavenProzorec("01.12.2026", "02.12.2026", papka);
                 Pregled(forma, "0012");

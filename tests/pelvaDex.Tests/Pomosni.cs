@@ -120,6 +120,17 @@ namespace telmeNex.Tests
         }
 
         /// <summary>
+        /// Accepts a file dialog with the name it suggests; closes a message box.
+        /// </summary>
+        public static void Prifati(Form forma)
+        {
+            if (Poraka(forma) != null)
+                forma.Close();
+            else
+                ((Button)forma.AcceptButton).PerformClick();
+        }
+
+        /// <summary>
         /// Until disposed, hands every modal dialog that opens to odgovor once, from a timer on
         /// this thread, and keeps each message box's text in Poraki. odgovor answers the dialog;
         /// without one, a message box is closed.
