@@ -95,6 +95,29 @@ namespace telmeNex.Tests
             }
         }
 
+        [Theory]
+        [InlineData(5, 1)]
+        [InlineData(60, 2)]
+        public void RedoviteSeRedatNaKolkuStraniTrebaat(int redovi, int strani)
+        {
+            StoreInDataSet.DSStoreParsedTex podatoci = new StoreInDataSet.DSStoreParsedTex();
+            podatoci.AddIzvestaj("0012", "Петар Петровски", "Dep_2", "17:00:00", "2", "01.12.2026", "02.12.2026",
+                "15:00:00", "02:00:00", "00:00:00");
+            for (int i = 1; i <= redovi; i++)
+                podatoci.AddIzvestajStavki("Dienstag, 01.12.2026", "07:00:00", "16:00:00", "09:00:00", "", i + ".",
+                    "08:00:00", "01:00:00", "", "I смена");
+            frmPrintingEx izvestaj = new frmPrintingEx();
+            izvestaj.SetPrintReportProperties(false, string.Empty);
+            izvestaj.AddDataSource(podatoci);
+
+            System.Drawing.Printing.PrintDocument dokument = (System.Drawing.Printing.PrintDocument)Pole(izvestaj, "m_PrintDocument");
+            System.Drawing.Printing.PreviewPrintController pregled = new System.Drawing.Printing.PreviewPrintController();
+            dokument.PrintController = pregled;
+            dokument.Print();
+            Assert.Equal(strani, pregled.GetPreviewPageInfo().Length);
+            izvestaj.Dispose();
+        }
+
         [Fact]
         public void BezRedoviPredupreduvaINeOstavaProzorec()
         {

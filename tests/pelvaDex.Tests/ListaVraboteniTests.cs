@@ -41,6 +41,7 @@ namespace telmeNex.Tests
                 Kontrola<Button>(kopcinja, "btnNadolu").PerformClick();
                 nadolu = lista.SelectedItems[0].Text;
                 Kontrola<Button>(kopcinja, "btnNagore").PerformClick();
+                Kontrola<Button>(kopcinja, "btnNagore").PerformClick();
                 odbran = lista.SelectedItems[0].Text;
                 kopcinja.btnSelectLVI.PerformClick();
             }))

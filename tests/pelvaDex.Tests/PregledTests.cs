@@ -55,6 +55,38 @@ namespace telmeNex.Tests
         }
 
         [Fact]
+        public void VtoraSmenaAdministracijaIIzlezBezVlez()
+        {
+            using (new Dijalozi())
+            {
+                frmMain forma = GlavenProzorec("03.12.2026", "03.12.2026");
+                ListView redovi = Kontrola<ListView>(forma, "lstViewIzvestaj");
+                ctrlListViewButton kopcinja = (ctrlListViewButton)Kontrola<UserControl>(forma, "ctrlListViewButton1");
+
+                // The second shift's end plus its tolerance passed: the rest is overtime.
+                Pregled(forma, "0056");
+                Assert.Equal("1.|Donnerstag, 03.12.2026|Dep_4|15:00:00|23:30:00|08:30:00|08:00:00|00:30:00||II смена|",
+                    TekstNaRed(redovi.Items[0]));
+                kopcinja.btnEscapeLV.PerformClick();
+
+                // The administration's time is not split, and its shift has its own tolerance.
+                Pregled(forma, "0078");
+                Assert.Equal("1.|Donnerstag, 03.12.2026|Dep_1|08:10:00|16:05:00|07:55:00||||I смена|",
+                    TekstNaRed(redovi.Items[0]));
+                Assert.Equal("00:00:00", Kontrola<Label>(forma, "lblVkupnoRedovno").Text);
+                kopcinja.btnEscapeLV.PerformClick();
+
+                // An exit with no entry before it counts ZaboravenStatus hours back; the day's
+                // first exit closes the night before and makes no row.
+                Pregled(forma, "0090");
+                Assert.Single(redovi.Items);
+                Assert.Equal("1.|Donnerstag, 03.12.2026|Dep_2|06:00:00|14:00:00|08:00:00|07:00:00|01:00:00||влез во смена|нема влез",
+                    TekstNaRed(redovi.Items[0]));
+                forma.Dispose();
+            }
+        }
+
+        [Fact]
         public void NepoznataKartickaOtvoraListaNaSiteVraboteni()
         {
             int vraboteni = -1;
