@@ -20,7 +20,7 @@ namespace Microsoft.Office.Interop.Excel
 
     public class ApplicationClass
     {
-        private Workbooks m_Workbooks = new Workbooks();
+        private readonly Workbooks m_Workbooks = new Workbooks();
 
         public bool Visible { get; set; }
         public bool ScreenUpdating { get; set; }
@@ -36,7 +36,6 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public void Quit()
         {
-            m_Workbooks = new Workbooks();
         }
     }
 
