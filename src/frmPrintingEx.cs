@@ -119,7 +119,7 @@ namespace telmeNex
                 y += visina + 8;
             }
 
-            CrtajLinija(g, m_Naslovi, m_Font, x, y);
+            CrtajLinija(g, m_Naslovi, x, y);
             y += visina + 3;
 
             DataTable stavki = m_DataSource.Tables["IzvestajStavki"];
@@ -129,7 +129,7 @@ namespace telmeNex
                 string[] vrednosti = new string[m_Koloni.Length];
                 for (int i = 0; i < m_Koloni.Length; i++)
                     vrednosti[i] = stavka[m_Koloni[i]].ToString();
-                CrtajLinija(g, vrednosti, m_Font, x, y);
+                CrtajLinija(g, vrednosti, x, y);
                 y += visina;
                 m_SledenaStavka++;
             }
@@ -137,11 +137,11 @@ namespace telmeNex
             e.HasMorePages = m_SledenaStavka < stavki.Rows.Count;
         }
 
-        private void CrtajLinija(Graphics g, string[] vrednosti, Font font, float x, float y)
+        private void CrtajLinija(Graphics g, string[] vrednosti, float x, float y)
         {
             for (int i = 0; i < vrednosti.Length; i++)
             {
-                g.DrawString(vrednosti[i], font, Brushes.Black, x, y);
+                g.DrawString(vrednosti[i], m_Font, Brushes.Black, x, y);
                 x += m_Sirini[i];
             }
         }
