@@ -143,8 +143,8 @@ namespace telmeNex
         {
             if (iWorksheet != null)
             {
-                // Prints one copy of pages 1 to 1 only.
-                iWorksheet.PrintOut(1, 1, 1, withPreview, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                // Prints one copy of every page: with no From and To, Excel prints them all.
+                iWorksheet.PrintOut(Type.Missing, Type.Missing, 1, withPreview, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             }
         }
 

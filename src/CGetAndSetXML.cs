@@ -112,8 +112,8 @@ namespace telmeNex
             return xml;
         }
         /// <summary>
-        /// Overwrites pelvaDex.xml with every setting. Errors are swallowed and the caller is not
-        /// told.
+        /// Overwrites pelvaDex.xml with every setting. When the file cannot be written, a warning
+        /// says that the settings are not saved.
         /// </summary>
         public void SetToXML(CXML xml)
         {
@@ -145,6 +145,7 @@ namespace telmeNex
             }
             catch (Exception)
             {
+                MessageBox.Show("Конфигурацијата не е снимена!", "Предупредување!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
     }

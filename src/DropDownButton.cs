@@ -65,6 +65,8 @@ namespace telmeNex
 			{
 				if( components != null )
 					components.Dispose();
+				m_Font.Dispose();
+				m_StringFormat.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -93,7 +95,8 @@ namespace telmeNex
             Rectangle r = new Rectangle(2, 2, Width - 4, Height - 4);
             Rectangle arrowRect = new Rectangle(Width - 15, 0, 15, Height);
             Rectangle textRect = new Rectangle(2, 0, Width - 15, Height);
-            e.Graphics.FillRectangle(new SolidBrush(BackColor), r);
+            using (SolidBrush backBrush = new SolidBrush(BackColor))
+                e.Graphics.FillRectangle(backBrush, r);
             if (m_Image != null)
             {
                 // The image is centred vertically. A 16 x 16 image at height 23 sits at y = (23 -
@@ -105,9 +108,10 @@ namespace telmeNex
             }
             // Draws character "6" of the font set in the constructor into the right-hand 15-pixel
             // strip.
-            e.Graphics.DrawString("6", m_Font, new SolidBrush(Color.Black), arrowRect, m_StringFormat);
+            e.Graphics.DrawString("6", m_Font, Brushes.Black, arrowRect, m_StringFormat);
             // Text here is the caption property declared in this class.
-            e.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), textRect, m_StringFormat);
+            using (SolidBrush textBrush = new SolidBrush(ForeColor))
+                e.Graphics.DrawString(Text, Font, textBrush, textRect, m_StringFormat);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)

@@ -124,8 +124,12 @@ namespace telmeNex
             m_xml.TretaSmena = txtTretaSmenaOd.Text.Trim() + "-" + txtTretaSmenaDo.Text.Trim();
             m_xml.DozvolenoVremeZaSmena = txtDozvolenVlezIzlez.Text.Trim();
             m_xml.AdministracijaDept = txtAdminDept.Text.Trim();
-            // This is written even when both administration times are left blank.
-            m_xml.AdministracijaSmena = txtAdminSmenaOd.Text.Trim() + "-" + txtAdminSmenaDo.Text.Trim();
+            // With both administration times left blank (only the mask's colons remain) it is
+            // stored empty, which ObjectToControl skips.
+            if (txtAdminSmenaOd.Text.Trim(' ', ':') == "" && txtAdminSmenaDo.Text.Trim(' ', ':') == "")
+                m_xml.AdministracijaSmena = string.Empty;
+            else
+                m_xml.AdministracijaSmena = txtAdminSmenaOd.Text.Trim() + "-" + txtAdminSmenaDo.Text.Trim();
             m_xml.AdministracijaDozvolenoVreme = txtAdminDozvolenoVreme.Text.Trim();
             return m_xml;
         }

@@ -153,6 +153,7 @@ namespace telmeNex
             Brush b1 = new System.Drawing.Drawing2D.LinearGradientBrush(r1, m_Color1, m_Color2,
                 System.Drawing.Drawing2D.LinearGradientMode.Vertical);
             e.Graphics.FillRectangle(b1, r1);
+            b1.Dispose();
         }
 
         /// <summary>
@@ -675,6 +676,7 @@ namespace telmeNex
             {
                 while (odDatum <= doDatum)
                 {
+                    StreamReader myStreamReader = null;
                     try
                     {
                         string rozdenoVreme = System.Convert.ToString(odDatum);
@@ -686,7 +688,7 @@ namespace telmeNex
                         string godina = rozdenoVreme.Substring(6, 4);
 
 
-                        StreamReader myStreamReader = new StreamReader(new FileStream(m_xml.FolderPat + @"\MSG" + godina + mesec + den + ".txt", FileMode.Open, FileAccess.Read, FileShare.Read), System.Text.Encoding.UTF8);
+                        myStreamReader = new StreamReader(new FileStream(m_xml.FolderPat + @"\MSG" + godina + mesec + den + ".txt", FileMode.Open, FileAccess.Read, FileShare.Read), System.Text.Encoding.UTF8);
                         TextParser tp = new TextParser(myStreamReader);
 
                         string aLine = string.Empty;
@@ -743,6 +745,13 @@ namespace telmeNex
                         // Advancing here too keeps a failed day from being retried forever.
                         odDatum = odDatum.AddDays(1);
                     }
+                    finally
+                    {
+                        // A bad line stops the reading before the end of the file, so the day's
+                        // file is closed here.
+                        if (myStreamReader != null)
+                            myStreamReader.Close();
+                    }
                 }
             }
             catch (Exception)
@@ -766,8 +775,8 @@ namespace telmeNex
             // izlez holds the entry time and vlez holds the exit time, as the assignments to
             // VrabotenVlez and VrabotenIzlez below show. A row is built only at the record where
             // both isIzlez and enaPojava are true; after that both flags and both times are reset.
-            // Any exception ends the walk silently, and rows and totals already produced stay as
-            // they are.
+            // Any exception ends the walk with a warning that the view is not complete, and rows
+            // and totals already produced stay as they are.
             try
             {
                 m_AllVraboteni = new ArrayList();
@@ -1103,6 +1112,7 @@ namespace telmeNex
             }
             catch (Exception)
             {
+                MessageBox.Show("Прегледот не е целосен: пресметката не заврши!", "Предупредување!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 

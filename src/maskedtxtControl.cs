@@ -64,9 +64,9 @@ namespace telmeNex
         }
 
         /// <summary>
-        /// Explicit interface version that only detaches the three handlers. It runs only through
-        /// an IDisposable reference; a call to the control's own Dispose() goes to the override
-        /// below instead.
+        /// Explicit interface version that detaches the three handlers and then disposes the
+        /// control. It runs only through an IDisposable reference; a call to the control's own
+        /// Dispose() goes to the override below instead.
         /// </summary>
         void IDisposable.Dispose()
         {
@@ -74,6 +74,7 @@ namespace telmeNex
             this.GotFocus -= new EventHandler(maskedtxtControl_GotFocus);
             this.LostFocus -= new EventHandler(maskedtxtControl_LostFocus);
             this.KeyPress -= new KeyPressEventHandler(maskedtxtControl_KeyPress);
+            this.Dispose();
         }
 
         /// <summary>

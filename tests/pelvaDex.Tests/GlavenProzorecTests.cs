@@ -41,6 +41,9 @@ namespace telmeNex.Tests
                 Assert.Equal("/tmp/izvoz", Kontrola<TextBox>(f, "txtExport").Text);
                 Kontrola<TextBox>(f, "txtStatusCasovi").Text = "6";
                 Kontrola<MaskedTextBox>(f, "txtVtoraSmenaDo").Text = "22:30:00";
+                // The administration's shift may be left blank.
+                Kontrola<MaskedTextBox>(f, "txtAdminSmenaOd").Text = "";
+                Kontrola<MaskedTextBox>(f, "txtAdminSmenaDo").Text = "";
                 Kontrola<Button>(f, "btnSave").PerformClick();
             }))
             {
@@ -50,6 +53,7 @@ namespace telmeNex.Tests
             Assert.Contains("<ZaboravenStatus>6</ZaboravenStatus>", xml);
             Assert.Contains("<VtoraSmena>15:00:00-22:30:00</VtoraSmena>", xml);
             Assert.Contains("<ExportFolderPath>/tmp/izvoz</ExportFolderPath>", xml);
+            Assert.Contains("<AdministracijaSmena />", xml);
 
             using (new Dijalozi(f =>
             {
@@ -89,6 +93,51 @@ namespace telmeNex.Tests
             }
             Assert.Equal(podesuvanja, File.ReadAllText(Podesuvanja));
             forma.Dispose();
+        }
+
+        [Fact]
+        public void NesnimeniPodesuvanjaPredupreduvaat()
+        {
+            ZapisiPodesuvanja("");
+            frmMain forma = new frmMain();
+            forma.Show();
+            try
+            {
+                using (Dijalozi dijalozi = new Dijalozi(f =>
+                {
+                    if (f is frmConfig)
+                    {
+                        // The settings file cannot be written where a folder stands in its place.
+                        File.Delete(Podesuvanja);
+                        Directory.CreateDirectory(Podesuvanja);
+                        Kontrola<Button>(f, "btnSave").PerformClick();
+                    }
+                    else
+                    {
+                        f.Close();
+                    }
+                }))
+                {
+                    ((ToolStripMenuItem)Pole(forma, "ToolStripMenuItemConfig")).PerformClick();
+                    Assert.Equal(new[] { "Конфигурацијата не е снимена!" }, dijalozi.Poraki);
+                }
+            }
+            finally
+            {
+                if (Directory.Exists(Podesuvanja))
+                    Directory.Delete(Podesuvanja);
+                forma.Dispose();
+            }
+        }
+
+        [Fact]
+        public void MaskiranoPoleSeOslobodvaIPrekuIDisposable()
+        {
+            maskedtxtControl pole = new maskedtxtControl();
+            using (pole)
+            {
+            }
+            Assert.True(pole.IsDisposed);
         }
 
         [Theory]

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using telmeNex.StoreInDataSet;
 using Xunit;
@@ -97,6 +98,20 @@ namespace telmeNex.Tests
                 Pritisni(Kontrola<TextBox>(forma, "txtKartickaBroj"), '\r');
                 Assert.Equal(2, vraboteni);
                 Assert.Equal("", Kontrola<TextBox>(forma, "txtImePrezime").Text);
+                forma.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DenSoPrazenRedNeOstanuvaOtvoren()
+        {
+            using (new Dijalozi())
+            {
+                frmMain forma = GlavenProzorec("04.12.2026", "04.12.2026");
+                // The blank line stops the reading of the day; the file is closed all the same.
+                using (new FileStream(Path.Combine(Podatoci, "MSG20261204.txt"), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                }
                 forma.Dispose();
             }
         }
