@@ -8,7 +8,10 @@ if ! command -v cupsd >/dev/null || [ ! -e /usr/lib/cups/backend/cups-pdf ]; the
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq cups printer-driver-cups-pdf >/dev/null
 fi
-pgrep -x cupsd >/dev/null || /usr/sbin/cupsd
-for i in $(seq 1 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
+for i in $(seq 1 40); do
+    [ "$(lpstat -r 2>/dev/null)" = "scheduler is running" ] && break
+    pgrep -x cupsd >/dev/null || /usr/sbin/cupsd
+    sleep 0.5
+done
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
 lpadmin -d PDF
