@@ -11,8 +11,7 @@ namespace telmeNex.Tests
     {
         private static void KlikNaKolona(ListView lista, int kolona)
         {
-            typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(lista, new object[] { new ColumnClickEventArgs(kolona) });
+            Povikaj(lista, "OnColumnClick", new ColumnClickEventArgs(kolona));
         }
 
         private static string Iminja(ListView lista)

@@ -97,9 +97,12 @@ namespace telmeNex.Tests
             Povikaj(kontrola, "OnLeave", EventArgs.Empty);
         }
 
-        private static void Povikaj(Control kontrola, string metod, EventArgs argumenti)
+        /// <summary>
+        /// Calls the control's protected On… method that raises one of its events.
+        /// </summary>
+        public static void Povikaj(Control kontrola, string metod, EventArgs argumenti)
         {
-            typeof(Control).GetMethod(metod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(kontrola, new object[] { argumenti });
+            kontrola.GetType().GetMethod(metod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(kontrola, new object[] { argumenti });
         }
 
         public static string TekstNaRed(ListViewItem red)
