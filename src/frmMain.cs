@@ -276,27 +276,27 @@ namespace telmeNex
 
                 // The shift end is moved onto the exit's date so it can be subtracted from the
                 // full exit time.
-                DateTime iznesi = new DateTime(dateVrabotenIzlez.Year, dateVrabotenIzlez.Month, dateVrabotenIzlez.Day, kraj.Hour, kraj.Minute, kraj.Second);
-                DateTime iznesiTochno = new DateTime(iznesi.Year, iznesi.Month, iznesi.Day, dateVrabotenIzlez.Hour, dateVrabotenIzlez.Minute, dateVrabotenIzlez.Second);                
+                DateTime krajNaSmena = new DateTime(dateVrabotenIzlez.Year, dateVrabotenIzlez.Month, dateVrabotenIzlez.Day, kraj.Hour, kraj.Minute, kraj.Second);
+                DateTime izlezTochno = new DateTime(krajNaSmena.Year, krajNaSmena.Month, krajNaSmena.Day, dateVrabotenIzlez.Hour, dateVrabotenIzlez.Minute, dateVrabotenIzlez.Second);                
 
                 //се вработил во ноќна смена
                 if (vrabSmena == tretaSmena && System.Convert.ToDateTime(daTheBeginning) <= vlez.AddMinutes(dozvolenoVremeZaSmena))
                 {                                       
-                    if (izlez <= iznesi.AddMinutes(dozvolenoVremeZaSmena))
+                    if (izlez <= krajNaSmena.AddMinutes(dozvolenoVremeZaSmena))
                     {
-                        TimeSpan skratiNeOtStartNema;
+                        TimeSpan dolzinaNaSmena;
                         // Both times parse onto the current date, so the end is pushed one day
                         // forward to get the length across midnight. Example: 22:00 to 06:00 gives
                         // 8:00.
-                        skratiNeOtStartNema = kraj.AddDays(1) - poc;
+                        dolzinaNaSmena = kraj.AddDays(1) - poc;
 
                         //вработениот дошол и заминал во рамките на дозволеното време околу почетокот и крајот на ноќната смена
                         if ((poc.AddMinutes(-dozvolenoVremeZaSmena) <= vlez && vlez <= poc.AddMinutes(dozvolenoVremeZaSmena)) &&
-                            (iznesi.AddMinutes(-dozvolenoVremeZaSmena) <= iznesiTochno && iznesiTochno <= iznesi.AddMinutes(dozvolenoVremeZaSmena)))
+                            (krajNaSmena.AddMinutes(-dozvolenoVremeZaSmena) <= izlezTochno && izlezTochno <= krajNaSmena.AddMinutes(dozvolenoVremeZaSmena)))
                         {
                             // An entry and an exit both within the tolerance of start and end
                             // count as the full shift length, not the clock difference.
-                            noknaRabota = skratiNeOtStartNema;
+                            noknaRabota = dolzinaNaSmena;
                         }
 
                         //ако заминал после крајот на ноќната смена се смета прекувремена работа
@@ -305,32 +305,32 @@ namespace telmeNex
                         {
                             // Overtime is the time past the shift end on the exit's date. Example:
                             // an end of 06:00 and an exit at 07:30 give 1:30.
-                            prekRabota = dateVrabotenIzlez - iznesi;
+                            prekRabota = dateVrabotenIzlez - krajNaSmena;
                         }                        
                     }
                     else
                     {
-                        if (iznesi.Date == dateVrabotenIzlez.Date)
+                        if (krajNaSmena.Date == dateVrabotenIzlez.Date)
                         {
                             noknaRabota = dateVrabotenIzlez - dateVrabotenVlez;                            
                         }
                         else
                         {
-                            noknaRabota = iznesi - dateVrabotenVlez;
+                            noknaRabota = krajNaSmena - dateVrabotenVlez;
                         }
                     }
                 }
 
                 //проверува дали излегувањето е во рамките на смената 
-                if (vrabSmena == vlezVoSmena && System.Convert.ToDateTime(daTheBeginning) <= iznesiTochno && iznesiTochno <= iznesi.AddMinutes(dozvolenoVremeZaSmena))
+                if (vrabSmena == vlezVoSmena && System.Convert.ToDateTime(daTheBeginning) <= izlezTochno && izlezTochno <= krajNaSmena.AddMinutes(dozvolenoVremeZaSmena))
                 {
-                    if (System.Convert.ToDateTime(daTheBeginning) <= vlez.AddMinutes(dozvolenoVremeZaSmena) && vlez <= iznesi.AddMinutes(dozvolenoVremeZaSmena))
+                    if (System.Convert.ToDateTime(daTheBeginning) <= vlez.AddMinutes(dozvolenoVremeZaSmena) && vlez <= krajNaSmena.AddMinutes(dozvolenoVremeZaSmena))
                     {
-                        noknaRabota = iznesiTochno - dateVrabotenVlez;
+                        noknaRabota = izlezTochno - dateVrabotenVlez;
                     }
                     else
                     { //влегол пред смената - има прекувремен дел
-                        noknaRabota = iznesiTochno - System.Convert.ToDateTime(daTheBeginning);
+                        noknaRabota = izlezTochno - System.Convert.ToDateTime(daTheBeginning);
                         prekRabota = System.Convert.ToDateTime(daTheBeginning) - dateVrabotenVlez;
                     }
                 }
@@ -393,7 +393,7 @@ namespace telmeNex
                 DateTime daTheEndD2_ = System.Convert.ToDateTime(daTheEndD2);
                 DateTime daTheEndD2__ = new DateTime(dateVrabotenIzlez.Year, dateVrabotenIzlez.Month, dateVrabotenIzlez.Day, daTheEndD2_.Hour, daTheEndD2_.Minute, daTheEndD2_.Second);
 
-                TimeSpan skratiNeOtStartNema;
+                TimeSpan dolzinaNaSmena;
 
                 //ако вработениот запишал влез во 1 смена
                 if (vrabSmena == prvaSmena && System.Convert.ToDateTime(daTheBeginningP1) <= vlez.AddMinutes(dozvolenoVremeZaSmena))
@@ -415,13 +415,13 @@ namespace telmeNex
                     }
 
                     // This is the plain shift length, used when both ends fall within tolerance.
-                    skratiNeOtStartNema = daTheEndP1_ - daTheBeginningP1_;
+                    dolzinaNaSmena = daTheEndP1_ - daTheBeginningP1_;
                     
                     //ако влегол и излегол во рамките на дозволеното време околу почетокот и крајот на смената се смета целата смена
                     if ((daTheBeginningP1_.AddMinutes(-dozvolenoVremeZaSmena) <= vlez && vlez <= daTheBeginningP1_.AddMinutes(dozvolenoVremeZaSmena))
                          && (daTheEndP1__.AddMinutes(-dozvolenoVremeZaSmena) <= izlez && izlez <= daTheEndP1__.AddMinutes(dozvolenoVremeZaSmena)))
                         {
-                            redovnaRabota = skratiNeOtStartNema;
+                            redovnaRabota = dolzinaNaSmena;
                         }
                 }
 
@@ -442,13 +442,13 @@ namespace telmeNex
                             prekRabota = dateVrabotenIzlez - daTheEndD2__;
                     }
 
-                    skratiNeOtStartNema = daTheEndD2_ - daTheBeginningD2_;
+                    dolzinaNaSmena = daTheEndD2_ - daTheBeginningD2_;
                     
                     //коментар е ист кака и горе
                     if ((daTheBeginningD2_.AddMinutes(-dozvolenoVremeZaSmena) <= vlez && vlez <= daTheBeginningD2_.AddMinutes(dozvolenoVremeZaSmena))
                         && (daTheEndD2__.AddMinutes(-dozvolenoVremeZaSmena) <= izlez && izlez <= daTheEndD2__.AddMinutes(dozvolenoVremeZaSmena)))
                     {
-                        redovnaRabota = skratiNeOtStartNema;
+                        redovnaRabota = dolzinaNaSmena;
                     }
                 }
 
@@ -771,10 +771,9 @@ namespace telmeNex
         private void ParsedTextPregled(string vrId, DateTime odDatum, DateTime doDatum)
         {
             // Walks the period one day at a time and pairs each day's INT (entry) and EXT (exit)
-            // records for one employee into list rows and m_AllVraboteni. In this loop the local
-            // izlez holds the entry time and vlez holds the exit time, as the assignments to
-            // VrabotenVlez and VrabotenIzlez below show. A row is built only at the record where
-            // both isIzlez and enaPojava are true; after that both flags and both times are reset.
+            // records for one employee into list rows and m_AllVraboteni. A row is built only at
+            // the record where both isIzlez and enaPojava are true; after that both flags and both
+            // times are reset.
             // Any exception ends the walk with a warning that the view is not complete, and rows
             // and totals already produced stay as they are.
             try
@@ -803,8 +802,8 @@ namespace telmeNex
 
                     // These are the starting values for each day. They only show up if a row is
                     // built before any record has set them.
-                    DateTime vlez = System.Convert.ToDateTime("01.01.2001 00:00:00");
                     DateTime izlez = System.Convert.ToDateTime("01.01.2001 00:00:00");
+                    DateTime vlez = System.Convert.ToDateTime("01.01.2001 00:00:00");
 
                     bool isIzlez = false;
                     bool enaPojava = false;
@@ -813,10 +812,10 @@ namespace telmeNex
                     CVraboten vHolder = null;
                     // These are the day's records for this employee. The pairing below looks ahead
                     // and back by position, so it depends on their order in this list.
-                    ArrayList aa = dsParsedText.ReturnRabotniCasovi(vrId.Trim(), odDatum);//za celiot period cekori den po den za sekoj pronajden raboten cas eden po eden
+                    ArrayList rabotniCasovi = dsParsedText.ReturnRabotniCasovi(vrId.Trim(), odDatum);//za celiot period cekori den po den za sekoj pronajden raboten cas eden po eden
                     int counter = 0;
 
-                    foreach (CVraboten toReport in aa)
+                    foreach (CVraboten toReport in rabotniCasovi)
                     {
                         ListViewItem lvi = new ListViewItem();
                         string vrabStatus = toReport.VrabotenStatus;
@@ -826,10 +825,10 @@ namespace telmeNex
                             // before it as its entry.
                             if (counter != 0)
                             {
-                                string izlez1 = FindVrabotenVlez(aa, counter);
-                                if (izlez1 == string.Empty)
+                                string vlez1 = FindVrabotenVlez(rabotniCasovi, counter);
+                                if (vlez1 == string.Empty)
                                 {
-                                    vlez = System.Convert.ToDateTime(toReport.VrabotenIzlez);
+                                    izlez = System.Convert.ToDateTime(toReport.VrabotenIzlez);
 
                                     m_xml = m_getANDsetXML.GetFromXML();
 
@@ -837,19 +836,19 @@ namespace telmeNex
                                     // "{0:D2}:00:00" parses as a time. Otherwise the exception
                                     // reaches the outer catch and the rest of the period is not
                                     // reported.
-                                    izlez1 = string.Format("{0:D2}:00:00", System.Convert.ToInt32(m_xml.ZaboravenStatus));
-                                    DateTime aa1 = System.Convert.ToDateTime(izlez1);
+                                    vlez1 = string.Format("{0:D2}:00:00", System.Convert.ToInt32(m_xml.ZaboravenStatus));
+                                    DateTime zaboravenCas = System.Convert.ToDateTime(vlez1);
                                     // If the exit is earlier than ZaboravenStatus hours, the
                                     // difference is negative and its string does not parse as a
-                                    // time. The catch below then leaves izlez at its previous
+                                    // time. The catch below then leaves vlez at its previous
                                     // value.
-                                    izlez1 = (vlez - aa1).ToString();
+                                    vlez1 = (izlez - zaboravenCas).ToString();
                                     greskaStatus = nemaVlez;
 
                                     // An exit before 08:00 is counted as the end of a shift begun
                                     // the day before, which FindSmenaSledenDen already paired from
                                     // that day. So no row and no "нема влез" come from it here.
-                                    bool enostisen = DropSmenaSledenDen(vlez);
+                                    bool enostisen = DropSmenaSledenDen(izlez);
                                     if (enostisen)
                                     {
                                         greskaStatus = "";
@@ -860,7 +859,7 @@ namespace telmeNex
                                 }
                                 try
                                 {
-                                    izlez = System.Convert.ToDateTime(izlez1);
+                                    vlez = System.Convert.ToDateTime(vlez1);
                                 }
                                 catch
                                 {
@@ -871,14 +870,14 @@ namespace telmeNex
                             else
                             {
                                 //проверка дали има во листата за проверка и други обработки меѓу овие два(EXT...INT)
-                                for (int k = counter + 1; k < aa.Count; k++)
+                                for (int k = counter + 1; k < rabotniCasovi.Count; k++)
                                 {
                                     // A first-of-day EXT leaves isIzlez false, so it never builds
                                     // a row on its own.
-                                    string izlez1 = FindVrabotenVlez(aa, (counter + 1));
+                                    string vlez1 = FindVrabotenVlez(rabotniCasovi, (counter + 1));
                                     try
                                     {
-                                        izlez = System.Convert.ToDateTime(izlez1);
+                                        vlez = System.Convert.ToDateTime(vlez1);
                                     }
                                     catch
                                     {
@@ -888,28 +887,28 @@ namespace telmeNex
                         }
                         else
                         {
-                            string izlez1 = FindVrabotenIzlez(aa, counter);
+                            string izlez1 = FindVrabotenIzlez(rabotniCasovi, counter);
                             if (izlez1 != string.Empty)
                             {
-                                vlez = System.Convert.ToDateTime(izlez1);
+                                izlez = System.Convert.ToDateTime(izlez1);
                                 isIzlez = true;
                             }
                             else
                             {
                                 isIzlez = true;
                                 enaPojava = true;
-                                izlez = System.Convert.ToDateTime(toReport.VrabotenVlez);
+                                vlez = System.Convert.ToDateTime(toReport.VrabotenVlez);
 
                                 // An empty result means one of two things. Either the entry plus 8
                                 // hours and the tolerance stays within the same day, or the next
                                 // day has no EXT record.
-                                string daliImaSledenDen = FindSmenaSledenDen(odDatum, izlez, toReport.VrabotenID);
+                                string daliImaSledenDen = FindSmenaSledenDen(odDatum, vlez, toReport.VrabotenID);
                                 if (daliImaSledenDen == string.Empty)
                                 {
                                     m_xml = m_getANDsetXML.GetFromXML();
                                     // Example: an entry at 08:00 with ZaboravenStatus 8 gives an
                                     // exit of 16:00, and the row is marked "нема излез".
-                                    vlez = izlez.AddHours(System.Convert.ToInt32(m_xml.ZaboravenStatus));
+                                    izlez = vlez.AddHours(System.Convert.ToInt32(m_xml.ZaboravenStatus));
                                     greskaStatus = nemaIzlez;
                                 }
                                 else
@@ -918,30 +917,30 @@ namespace telmeNex
                                     // clears isIzlez, so this record builds nothing and the later
                                     // entry does the pairing. An equal or earlier one replaces the
                                     // entry time.
-                                    string posEdno = VratiPosledenEdnoPoDrugoVlez(odDatum, izlez, toReport.VrabotenID);
+                                    string posEdno = VratiPosledenEdnoPoDrugoVlez(odDatum, vlez, toReport.VrabotenID);
                                     if (posEdno != string.Empty)
                                     {
                                         DateTime pomPosEdno = System.Convert.ToDateTime(posEdno);
-                                        TimeSpan vlezoo = new TimeSpan(pomPosEdno.Hour, pomPosEdno.Minute, pomPosEdno.Second);
-                                        TimeSpan izlezoo = new TimeSpan(izlez.Hour, izlez.Minute, izlez.Second);
+                                        TimeSpan posEdnoVreme = new TimeSpan(pomPosEdno.Hour, pomPosEdno.Minute, pomPosEdno.Second);
+                                        TimeSpan vlezVreme = new TimeSpan(vlez.Hour, vlez.Minute, vlez.Second);
 
-                                        if (vlezoo > izlezoo)
+                                        if (posEdnoVreme > vlezVreme)
                                         {
                                             isIzlez = false;
                                         }
                                         else
                                         {
                                             isIzlez = true;
-                                            izlez = pomPosEdno;
+                                            vlez = pomPosEdno;
                                         }
                                     }
 
                                     // The next-day exit string parses onto the current date, as
-                                    // izlez does, so one day is added to place it after midnight.
+                                    // vlez does, so one day is added to place it after midnight.
                                     // Example: an entry at 22:00 and a next-day exit at 06:00 give
                                     // 8:00 present.
-                                    vlez = System.Convert.ToDateTime(daliImaSledenDen);
-                                    vlez = vlez.AddDays(1);
+                                    izlez = System.Convert.ToDateTime(daliImaSledenDen);
+                                    izlez = izlez.AddDays(1);
                                 }
                             }
                         }
@@ -961,24 +960,24 @@ namespace telmeNex
                             vHolder.VrabotenID = toReport.VrabotenID;
                             vHolder.VrabotenImePrezime = toReport.VrabotenImePrezime;
                             vHolder.VrabotenDepart = toReport.VrabotenDepart;
-                            vHolder.VrabotenVlez = izlez.ToLongTimeString().Trim();
-                            vHolder.VrabotenIzlez = vlez.ToLongTimeString().Trim();
-                            vHolder.VrabotenPrisuten = System.Convert.ToString(vlez - izlez);
+                            vHolder.VrabotenVlez = vlez.ToLongTimeString().Trim();
+                            vHolder.VrabotenIzlez = izlez.ToLongTimeString().Trim();
+                            vHolder.VrabotenPrisuten = System.Convert.ToString(izlez - vlez);
                             vHolder.VrabotenGreskaStatus = greskaStatus;
                             vHolder.Datum = odDatum;
 
                             lvi.Text = rabenDen.ToString() + ".";
                             lvi.SubItems.Add(odDatum.ToString("dddd, dd.MM.yyyy").Trim());
                             lvi.SubItems.Add(toReport.VrabotenDepart);
-                            lvi.SubItems.Add(izlez.ToLongTimeString().Trim());
                             lvi.SubItems.Add(vlez.ToLongTimeString().Trim());
+                            lvi.SubItems.Add(izlez.ToLongTimeString().Trim());
 
                             // The day of year is used as the day part, so an exit on the next day
                             // adds 24 hours. Example: an entry at 22:00 on day 100 and an exit at
                             // 06:00 on day 101 give 8:00.
-                            TimeSpan aIzlezZa = new TimeSpan(izlez.DayOfYear, izlez.Hour, izlez.Minute, izlez.Second);
                             TimeSpan aVlezDo = new TimeSpan(vlez.DayOfYear, vlez.Hour, vlez.Minute, vlez.Second);
-                            TimeSpan aDolzinaNaPrisustvo = aVlezDo - aIzlezZa;
+                            TimeSpan aIzlezZa = new TimeSpan(izlez.DayOfYear, izlez.Hour, izlez.Minute, izlez.Second);
+                            TimeSpan aDolzinaNaPrisustvo = aIzlezZa - aVlezDo;
 
                             aRabotenVreme = aRabotenVreme + aDolzinaNaPrisustvo;
                             int dnevi = aRabotenVreme.Days;
@@ -990,11 +989,11 @@ namespace telmeNex
 
                             m_vkupnoVreme = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
 
-                            // The shift is judged from the entry time, which is held in izlez.
-                            toReport.VrabotenSmena = ProveriRabotnaSmena(m_xml, izlez.ToLongTimeString().Trim(), toReport.VrabotenDepart);
+                            // The shift is judged from the entry time.
+                            toReport.VrabotenSmena = ProveriRabotnaSmena(m_xml, vlez.ToLongTimeString().Trim(), toReport.VrabotenDepart);
 
                             //ova zna kolku iznosi rabotniot cas
-                            lvi.SubItems.Add(((TimeSpan)(vlez - izlez)).ToString());
+                            lvi.SubItems.Add(((TimeSpan)(izlez - vlez)).ToString());
 
                             // For the administration department the regular, overtime and night
                             // split is skipped. Those columns keep whatever values toReport
@@ -1004,20 +1003,20 @@ namespace telmeNex
                                 TimeSpan prekuvremenaRabota = TimeSpan.Zero;
                                 // This holds the VratiRedovnaRabota result, the regular time,
                                 // which feeds the regular total.
-                                TimeSpan noknaRabota = VratiRedovnaRabota(m_xml, izlez, vlez, izlez.ToLongTimeString().Trim(), vlez.ToLongTimeString().Trim(), ref prekuvremenaRabota, toReport.VrabotenSmena);
+                                TimeSpan redovnaRabota = VratiRedovnaRabota(m_xml, vlez, izlez, vlez.ToLongTimeString().Trim(), izlez.ToLongTimeString().Trim(), ref prekuvremenaRabota, toReport.VrabotenSmena);
 
                                 // A zero result is not formatted. The row keeps toReport's
                                 // previous value for that column, and the total stays unchanged.
-                                if (noknaRabota != TimeSpan.Zero)
+                                if (redovnaRabota != TimeSpan.Zero)
                                 {
-                                    dnevi = noknaRabota.Days;
-                                    h = dnevi * 24 + noknaRabota.Hours;
-                                    m = noknaRabota.Minutes;
-                                    s = noknaRabota.Seconds;
+                                    dnevi = redovnaRabota.Days;
+                                    h = dnevi * 24 + redovnaRabota.Hours;
+                                    m = redovnaRabota.Minutes;
+                                    s = redovnaRabota.Seconds;
 
                                     toReport.VrabotenRedovnaRabota = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
 
-                                    aRabotenVremeDo = aRabotenVremeDo + noknaRabota;
+                                    aRabotenVremeDo = aRabotenVremeDo + redovnaRabota;
                                     dnevi = aRabotenVremeDo.Days;
                                     h = dnevi * 24 + aRabotenVremeDo.Hours;
                                     m = aRabotenVremeDo.Minutes;
@@ -1029,17 +1028,17 @@ namespace telmeNex
                                 // The same prekuvremenaRabota, already filled by
                                 // VratiRedovnaRabota, is passed again. Any overtime the night
                                 // calculation assigns replaces it instead of adding to it.
-                                TimeSpan noknaRabota1 = VratiNoknaRabota(m_xml, izlez, vlez, izlez.ToLongTimeString().Trim(), vlez.ToLongTimeString().Trim(), ref prekuvremenaRabota, toReport.VrabotenSmena);
-                                if (noknaRabota1 != TimeSpan.Zero)
+                                TimeSpan noknaRabota = VratiNoknaRabota(m_xml, vlez, izlez, vlez.ToLongTimeString().Trim(), izlez.ToLongTimeString().Trim(), ref prekuvremenaRabota, toReport.VrabotenSmena);
+                                if (noknaRabota != TimeSpan.Zero)
                                 {
-                                    dnevi = noknaRabota1.Days;
-                                    h = dnevi * 24 + noknaRabota1.Hours;
-                                    m = noknaRabota1.Minutes;
-                                    s = noknaRabota1.Seconds;
+                                    dnevi = noknaRabota.Days;
+                                    h = dnevi * 24 + noknaRabota.Hours;
+                                    m = noknaRabota.Minutes;
+                                    s = noknaRabota.Seconds;
 
                                     toReport.VrabotenNocnaRabota = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
 
-                                    aRabotenVremeNo = aRabotenVremeNo + noknaRabota1;
+                                    aRabotenVremeNo = aRabotenVremeNo + noknaRabota;
                                     dnevi = aRabotenVremeNo.Days;
                                     h = dnevi * 24 + aRabotenVremeNo.Hours;
                                     m = aRabotenVremeNo.Minutes;
@@ -1082,8 +1081,8 @@ namespace telmeNex
 
                             // Both times go back to midnight of the current date before the next
                             // pair.
-                            vlez = System.Convert.ToDateTime("00:00:00");
                             izlez = System.Convert.ToDateTime("00:00:00");
+                            vlez = System.Convert.ToDateTime("00:00:00");
 
                             isIzlez = false;
                             enaPojava = false;
@@ -1094,8 +1093,8 @@ namespace telmeNex
                             }
                         }
 
-                        // counter must stay equal to toReport's index in aa, because the Find
-                        // helpers read the list by that index.
+                        // counter must stay equal to toReport's index in rabotniCasovi, because the
+                        // Find helpers read the list by that index.
                         counter++;//brojac za vleze-izleze
                     }
 
@@ -1143,38 +1142,38 @@ namespace telmeNex
                 {
                     denEBroenMinimumPojave = false;
 
-                    DateTime vlez = System.Convert.ToDateTime("01.01.2001 00:00:00");
                     DateTime izlez = System.Convert.ToDateTime("01.01.2001 00:00:00");
+                    DateTime vlez = System.Convert.ToDateTime("01.01.2001 00:00:00");
 
                     bool isIzlez = false;
                     bool enaPojava = false;
 
                     string greskaStatus = string.Empty;//za da znam dali imalo razlika vo pristustvo dali bilo opravdeno
                     CVraboten vHolder = null;
-                    ArrayList aa = dsParsedText.ReturnRabotniCasovi(vrId.Trim(), odDatum);//za celiot period cekori den po den za sekoj pronajden raboten cas eden po eden
+                    ArrayList rabotniCasovi = dsParsedText.ReturnRabotniCasovi(vrId.Trim(), odDatum);//za celiot period cekori den po den za sekoj pronajden raboten cas eden po eden
                     int counter = 0;
 
-                    foreach (CVraboten toReport in aa)
+                    foreach (CVraboten toReport in rabotniCasovi)
                     {                        
                         string vrabStatus = toReport.VrabotenStatus;
                         if (vrabStatus == "EXT")
                         {
                             if (counter != 0)
                             {
-                                string izlez1 = FindVrabotenVlez(aa, counter);
-                                if (izlez1 == string.Empty)
+                                string vlez1 = FindVrabotenVlez(rabotniCasovi, counter);
+                                if (vlez1 == string.Empty)
                                 {
-                                    vlez = System.Convert.ToDateTime(toReport.VrabotenIzlez);
+                                    izlez = System.Convert.ToDateTime(toReport.VrabotenIzlez);
                                     
                                     m_xml = m_getANDsetXML.GetFromXML();
                                     
-                                   izlez1 = string.Format("{0:D2}:00:00", System.Convert.ToInt32(m_xml.ZaboravenStatus));
-                                   DateTime aa1 = System.Convert.ToDateTime(izlez1);
-                                   izlez1 = (vlez-aa1).ToString();
+                                   vlez1 = string.Format("{0:D2}:00:00", System.Convert.ToInt32(m_xml.ZaboravenStatus));
+                                   DateTime zaboravenCas = System.Convert.ToDateTime(vlez1);
+                                   vlez1 = (izlez-zaboravenCas).ToString();
                                     
                                     greskaStatus = nemaVlez;
 
-                                    bool isMinimumeden = DropSmenaSledenDen(vlez);
+                                    bool isMinimumeden = DropSmenaSledenDen(izlez);
                                     if (isMinimumeden)
                                     {
                                         greskaStatus = "";
@@ -1185,7 +1184,7 @@ namespace telmeNex
                                 }
                                 try
                                 {
-                                    izlez = System.Convert.ToDateTime(izlez1);
+                                    vlez = System.Convert.ToDateTime(vlez1);
                                 }
                                 catch
                                 {
@@ -1196,12 +1195,12 @@ namespace telmeNex
                             else
                             {
                                 //проверка дали има во листата за проверка и други обработки меѓу овие два(EXT...INT)
-                                for (int k = counter + 1; k < aa.Count; k++)
+                                for (int k = counter + 1; k < rabotniCasovi.Count; k++)
                                 {
-                                    string izlez1 = FindVrabotenVlez(aa, (counter + 1));
+                                    string vlez1 = FindVrabotenVlez(rabotniCasovi, (counter + 1));
                                     try
                                     {
-                                        izlez = System.Convert.ToDateTime(izlez1);
+                                        vlez = System.Convert.ToDateTime(vlez1);
                                     }
                                     catch
                                     {
@@ -1211,47 +1210,47 @@ namespace telmeNex
                         }
                         else
                         {
-                            string izlez1 = FindVrabotenIzlez(aa, counter);
+                            string izlez1 = FindVrabotenIzlez(rabotniCasovi, counter);
                             if (izlez1 != string.Empty)
                             {
-                                vlez = System.Convert.ToDateTime(izlez1);
+                                izlez = System.Convert.ToDateTime(izlez1);
                                 isIzlez = true;
                             }
                             else
                             {
                                 isIzlez = true;
                                 enaPojava = true;
-                                izlez = System.Convert.ToDateTime(toReport.VrabotenVlez);
+                                vlez = System.Convert.ToDateTime(toReport.VrabotenVlez);
 
-                                string daliImaSledenDen = FindSmenaSledenDen(odDatum, izlez, toReport.VrabotenID);
+                                string daliImaSledenDen = FindSmenaSledenDen(odDatum, vlez, toReport.VrabotenID);
                                 if (daliImaSledenDen == string.Empty)
                                 {                                    
                                     m_xml = m_getANDsetXML.GetFromXML();
-                                    vlez = izlez.AddHours(System.Convert.ToInt32(m_xml.ZaboravenStatus));
+                                    izlez = vlez.AddHours(System.Convert.ToInt32(m_xml.ZaboravenStatus));
                                     greskaStatus = nemaIzlez;
                                 }
                                 else
                                 {                                
-                                    string posEdno = VratiPosledenEdnoPoDrugoVlez(odDatum, izlez, toReport.VrabotenID);
+                                    string posEdno = VratiPosledenEdnoPoDrugoVlez(odDatum, vlez, toReport.VrabotenID);
                                     if (posEdno != string.Empty)
                                     {
                                         DateTime pomPosEdno = System.Convert.ToDateTime(posEdno);
-                                        TimeSpan vlezoo = new TimeSpan(pomPosEdno.Hour, pomPosEdno.Minute, pomPosEdno.Second);
-                                        TimeSpan izlezoo = new TimeSpan(izlez.Hour, izlez.Minute, izlez.Second);
+                                        TimeSpan posEdnoVreme = new TimeSpan(pomPosEdno.Hour, pomPosEdno.Minute, pomPosEdno.Second);
+                                        TimeSpan vlezVreme = new TimeSpan(vlez.Hour, vlez.Minute, vlez.Second);
 
-                                        if (vlezoo > izlezoo)
+                                        if (posEdnoVreme > vlezVreme)
                                         {
                                             isIzlez = false;
                                         }
                                         else
                                         {
                                             isIzlez = true;
-                                            izlez = pomPosEdno;
+                                            vlez = pomPosEdno;
                                         }
                                     }
 
-                                    vlez = System.Convert.ToDateTime(daliImaSledenDen);
-                                    vlez = vlez.AddDays(1);
+                                    izlez = System.Convert.ToDateTime(daliImaSledenDen);
+                                    izlez = izlez.AddDays(1);
                                 }
                             }                                                            
                         }
@@ -1266,15 +1265,15 @@ namespace telmeNex
                                 vHolder.VrabotenID = toReport.VrabotenID;
                                 vHolder.VrabotenImePrezime = toReport.VrabotenImePrezime;
                                 vHolder.VrabotenDepart = toReport.VrabotenDepart;
-                                vHolder.VrabotenVlez = izlez.ToLongTimeString().Trim();
-                                vHolder.VrabotenIzlez = vlez.ToLongTimeString().Trim();
-                                vHolder.VrabotenPrisuten = System.Convert.ToString(vlez - izlez);
+                                vHolder.VrabotenVlez = vlez.ToLongTimeString().Trim();
+                                vHolder.VrabotenIzlez = izlez.ToLongTimeString().Trim();
+                                vHolder.VrabotenPrisuten = System.Convert.ToString(izlez - vlez);
                                 vHolder.VrabotenGreskaStatus = greskaStatus;
                                 vHolder.Datum = odDatum;
 
-                                TimeSpan aIzlezZa = new TimeSpan(izlez.DayOfYear, izlez.Hour, izlez.Minute, izlez.Second);
                                 TimeSpan aVlezDo = new TimeSpan(vlez.DayOfYear, vlez.Hour, vlez.Minute, vlez.Second);
-                                TimeSpan aDolzinaNaPrisustvo = aVlezDo - aIzlezZa;
+                                TimeSpan aIzlezZa = new TimeSpan(izlez.DayOfYear, izlez.Hour, izlez.Minute, izlez.Second);
+                                TimeSpan aDolzinaNaPrisustvo = aIzlezZa - aVlezDo;
 
                                 aRabotenVreme = aRabotenVreme + aDolzinaNaPrisustvo;
                                 int dnevi = aRabotenVreme.Days;
@@ -1284,24 +1283,24 @@ namespace telmeNex
 
                                 m_vkupnoVreme = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
 
-                                toReport.VrabotenSmena = ProveriRabotnaSmena(m_xml, izlez.ToLongTimeString().Trim(), toReport.VrabotenDepart);
+                                toReport.VrabotenSmena = ProveriRabotnaSmena(m_xml, vlez.ToLongTimeString().Trim(), toReport.VrabotenDepart);
 
                                 vHolder.VrabotenSmena = toReport.VrabotenSmena;
 
                                 if (toReport.VrabotenDepart != ("Dep_" + m_xml.AdministracijaDept.Trim()))
                                 {
                                     TimeSpan prekuvremenaRabota = TimeSpan.Zero;
-                                    TimeSpan noknaRabota = VratiRedovnaRabota(m_xml, izlez, vlez, izlez.ToLongTimeString().Trim(), vlez.ToLongTimeString().Trim(), ref prekuvremenaRabota, toReport.VrabotenSmena);
-                                    if (noknaRabota != TimeSpan.Zero)
+                                    TimeSpan redovnaRabota = VratiRedovnaRabota(m_xml, vlez, izlez, vlez.ToLongTimeString().Trim(), izlez.ToLongTimeString().Trim(), ref prekuvremenaRabota, toReport.VrabotenSmena);
+                                    if (redovnaRabota != TimeSpan.Zero)
                                     {
-                                        dnevi = noknaRabota.Days;
-                                        h = dnevi * 24 + noknaRabota.Hours;
-                                        m = noknaRabota.Minutes;
-                                        s = noknaRabota.Seconds;
+                                        dnevi = redovnaRabota.Days;
+                                        h = dnevi * 24 + redovnaRabota.Hours;
+                                        m = redovnaRabota.Minutes;
+                                        s = redovnaRabota.Seconds;
 
                                         toReport.VrabotenRedovnaRabota = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
 
-                                        aRabotenVremeDo = aRabotenVremeDo + noknaRabota;
+                                        aRabotenVremeDo = aRabotenVremeDo + redovnaRabota;
                                         dnevi = aRabotenVremeDo.Days;
                                         h = dnevi * 24 + aRabotenVremeDo.Hours;
                                         m = aRabotenVremeDo.Minutes;
@@ -1311,17 +1310,17 @@ namespace telmeNex
                                     }
 
 
-                                    TimeSpan noknaRabota1 = VratiNoknaRabota(m_xml, izlez, vlez, izlez.ToLongTimeString().Trim(), vlez.ToLongTimeString().Trim(), ref prekuvremenaRabota, toReport.VrabotenSmena);
-                                    if (noknaRabota1 != TimeSpan.Zero)
+                                    TimeSpan noknaRabota = VratiNoknaRabota(m_xml, vlez, izlez, vlez.ToLongTimeString().Trim(), izlez.ToLongTimeString().Trim(), ref prekuvremenaRabota, toReport.VrabotenSmena);
+                                    if (noknaRabota != TimeSpan.Zero)
                                     {
-                                        dnevi = noknaRabota1.Days;
-                                        h = dnevi * 24 + noknaRabota1.Hours;
-                                        m = noknaRabota1.Minutes;
-                                        s = noknaRabota1.Seconds;
+                                        dnevi = noknaRabota.Days;
+                                        h = dnevi * 24 + noknaRabota.Hours;
+                                        m = noknaRabota.Minutes;
+                                        s = noknaRabota.Seconds;
 
                                         toReport.VrabotenNocnaRabota = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
 
-                                        aRabotenVremeNo = aRabotenVremeNo + noknaRabota1;
+                                        aRabotenVremeNo = aRabotenVremeNo + noknaRabota;
                                         dnevi = aRabotenVremeNo.Days;
                                         h = dnevi * 24 + aRabotenVremeNo.Hours;
                                         m = aRabotenVremeNo.Minutes;
@@ -1355,8 +1354,8 @@ namespace telmeNex
                                 vHolder.VrabotenNocnaRabota = toReport.VrabotenNocnaRabota;
                                 vHolder.VrabotenSmena = toReport.VrabotenSmena;
 
-                                vlez = System.Convert.ToDateTime("00:00:00");
                                 izlez = System.Convert.ToDateTime("00:00:00");
+                                vlez = System.Convert.ToDateTime("00:00:00");
 
                                 isIzlez = false;
                                 enaPojava = false;
@@ -1416,8 +1415,8 @@ namespace telmeNex
             casMozno = casMozno.AddMinutes(System.Convert.ToInt32(m_xml.DozvolenoVremeZaSmena));
             if (casMozno.Date > vVlez.Date)
             {
-                ArrayList aa = dsParsedText.ReturnRabotniCasovi(vID.Trim(), odDatum.AddDays(1));
-                foreach (CVraboten toCompare in aa)
+                ArrayList rabotniCasovi = dsParsedText.ReturnRabotniCasovi(vID.Trim(), odDatum.AddDays(1));
+                foreach (CVraboten toCompare in rabotniCasovi)
                 {
                     if (toCompare.VrabotenStatus == "EXT")
                     {
@@ -1447,28 +1446,28 @@ namespace telmeNex
             string vratiDen = string.Empty;
             string pomP= vVlez.ToLongTimeString();
             bool isPromena = false;
-            ArrayList aa = dsParsedText.ReturnRabotniCasovi(vID.Trim(), odDatum);
+            ArrayList rabotniCasovi = dsParsedText.ReturnRabotniCasovi(vID.Trim(), odDatum);
             
-            int nekoJaNema = 0;
-            int aaBroj = aa.Count;
+            int indeks = 0;
+            int brojCasovi = rabotniCasovi.Count;
 
-            foreach (CVraboten toReport in aa)
+            foreach (CVraboten toReport in rabotniCasovi)
             {
                 if (isPromena)
                 {
-                    for (int i = nekoJaNema; i < aaBroj; i++)
+                    for (int i = indeks; i < brojCasovi; i++)
                     {
-                        if (((CVraboten)aa[i]).VrabotenStatus == "EXT")
+                        if (((CVraboten)rabotniCasovi[i]).VrabotenStatus == "EXT")
                             break;
                         
-                        vratiDen = ((CVraboten)aa[i]).VrabotenVlez.Trim();
+                        vratiDen = ((CVraboten)rabotniCasovi[i]).VrabotenVlez.Trim();
                     }
                 }
 
                 if (pomP == toReport.VrabotenVlez)
                     isPromena = true;
 
-                nekoJaNema += 1;
+                indeks += 1;
             }
 
             return vratiDen;
@@ -1533,11 +1532,11 @@ namespace telmeNex
                 CVraboten toReport = null;
                 int counter = 0;
 
-                foreach (CVraboten aa in m_AllVraboteni)
+                foreach (CVraboten stavka in m_AllVraboteni)
                 {
                     // Rows are numbered 1 to n in list order.
                     counter += 1;
-                    toReport = aa;
+                    toReport = stavka;
 
                     dSIzvestaj.AddIzvestajStavki(toReport.Datum.ToString("dddd, dd.MM.yyyy"),
                                                    toReport.VrabotenVlez,
