@@ -168,9 +168,9 @@ namespace telmeNex
             appExcel.Visible = false;
         }
 
-        public virtual void PrintAll(bool withPreviw)
+        public virtual void PrintAll(bool withPreview)
         {
-            appExcel.Visible = withPreviw;
+            appExcel.Visible = withPreview;
             if (this.workBook != null)
             {
                 // A sheet that fails to print is skipped so the others still print.
@@ -178,7 +178,7 @@ namespace telmeNex
                 {
                     try
                     {
-                        this.PrintSheet(iWorksheet, withPreviw);
+                        this.PrintSheet(iWorksheet, withPreview);
                     }
                     catch
                     {
@@ -217,7 +217,7 @@ namespace telmeNex
             if (this.appExcel != null) this.appExcel.Visible = false;
         }
         //We must know how many works sheets, and named we have
-        public virtual Excel.Worksheet CahngeActivSheet(int index)
+        public virtual Excel.Worksheet ChangeActiveSheet(int index)
         {
             Excel.Worksheet ws = null;
 
@@ -236,16 +236,16 @@ namespace telmeNex
         /// <summary>
         /// Name match is exact and case-sensitive. Throws if no sheet has that name.
         /// </summary>
-        public virtual Excel.Worksheet CahngeActivSheet(string sheetName)
+        public virtual Excel.Worksheet ChangeActiveSheet(string sheetName)
         {
             Excel.Worksheet ws = null;
             if (this.workBook == null)
                 throw new Exception("WorkBook object is null!");
-            foreach (Excel.Worksheet iWorsheet in this.workBook.Sheets)
+            foreach (Excel.Worksheet iWorksheet in this.workBook.Sheets)
             {
-                if (iWorsheet.Name == sheetName)
+                if (iWorksheet.Name == sheetName)
                 {
-                    ws = iWorsheet;
+                    ws = iWorksheet;
                     break;
                 }
             }

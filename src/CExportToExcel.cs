@@ -30,59 +30,59 @@ namespace telmeNex
 
             this.iRange = this.sheet.get_Range(this.m_FirstCell.Cell, this.m_FirstCell.Cell);
             this.iRange.Value2 = this.m_vraboten.RedenBroj.ToString().Trim();
-            this.m_FirstCell.NextCollumn();
+            this.m_FirstCell.NextColumn();
 
             this.iRange = this.sheet.get_Range(this.m_FirstCell.Cell, this.m_FirstCell.Cell);
             // Writes the date as text in the current culture, with the weekday name, for example
             // "Monday, 03.02.2025".
             this.iRange.Value2 = this.m_vraboten.Datum.ToString("dddd, dd.MM.yyyy");
-            this.m_FirstCell.NextCollumn();
+            this.m_FirstCell.NextColumn();
 
             this.iRange = this.sheet.get_Range(this.m_FirstCell.Cell, this.m_FirstCell.Cell);
             this.iRange.Value2 = this.m_vraboten.VrabotenDepart.Trim();
-            this.m_FirstCell.NextCollumn();
+            this.m_FirstCell.NextColumn();
 
             this.iRange = this.sheet.get_Range(this.m_FirstCell.Cell, this.m_FirstCell.Cell);
             this.iRange.Value2 = this.m_vraboten.VrabotenID.Trim();
-            this.m_FirstCell.NextCollumn();
+            this.m_FirstCell.NextColumn();
 
             this.iRange = this.sheet.get_Range(this.m_FirstCell.Cell, this.m_FirstCell.Cell);
             this.iRange.Value2 = this.m_vraboten.VrabotenImePrezime.Trim();
-            this.m_FirstCell.NextCollumn();
+            this.m_FirstCell.NextColumn();
 
             this.iRange = this.sheet.get_Range(this.m_FirstCell.Cell, this.m_FirstCell.Cell);
             this.iRange.Value2 = this.m_vraboten.VrabotenVlez.Trim();
-            this.m_FirstCell.NextCollumn();
+            this.m_FirstCell.NextColumn();
 
             this.iRange = this.sheet.get_Range(this.m_FirstCell.Cell, this.m_FirstCell.Cell);
             this.iRange.Value2 = this.m_vraboten.VrabotenIzlez.Trim();
-            this.m_FirstCell.NextCollumn();
+            this.m_FirstCell.NextColumn();
 
             this.iRange = this.sheet.get_Range(this.m_FirstCell.Cell, this.m_FirstCell.Cell);
             this.iRange.Value2 = this.m_vraboten.VrabotenPrisuten.Trim();
-            this.m_FirstCell.NextCollumn();
+            this.m_FirstCell.NextColumn();
 
             this.iRange = this.sheet.get_Range(this.m_FirstCell.Cell, this.m_FirstCell.Cell);
             this.iRange.Value2 = this.m_vraboten.VrabotenRedovnaRabota.Trim();
-            this.m_FirstCell.NextCollumn();
+            this.m_FirstCell.NextColumn();
 
             this.iRange = this.sheet.get_Range(this.m_FirstCell.Cell, this.m_FirstCell.Cell);
             this.iRange.Value2 = this.m_vraboten.VrabotenPrekuvremenaRabota.Trim();
-            this.m_FirstCell.NextCollumn();
+            this.m_FirstCell.NextColumn();
 
             this.iRange = this.sheet.get_Range(this.m_FirstCell.Cell, this.m_FirstCell.Cell);
             this.iRange.Value2 = this.m_vraboten.VrabotenNocnaRabota.Trim();
-            this.m_FirstCell.NextCollumn();
+            this.m_FirstCell.NextColumn();
 
             this.iRange = this.sheet.get_Range(this.m_FirstCell.Cell, this.m_FirstCell.Cell);
             this.iRange.Value2 = this.m_vraboten.VrabotenSmena.Trim();
-            this.m_FirstCell.NextCollumn();
+            this.m_FirstCell.NextColumn();
 
             this.iRange = this.sheet.get_Range(this.m_FirstCell.Cell, this.m_FirstCell.Cell);
             this.iRange.Value2 = this.m_vraboten.VrabotenGreskaStatus.Trim();
 
             this.m_FirstCell.NextRow();
-            this.m_FirstCell.ResetCollumn();
+            this.m_FirstCell.ResetColumn();
 
         }//END OF METHOD
 

@@ -94,7 +94,7 @@ namespace telmeNex
                 }
                 // Assigned only after the whole file has parsed. On any exception the caller gets
                 // a fresh CXML with none of these set.
-                xml.FolderPat = folderPath.Trim();
+                xml.FolderPath = folderPath.Trim();
                 xml.ZaboravenStatus = zaboravenStatus.Trim();
                 xml.PathExport = exportFolderPath.Trim();
                 xml.PrvaSmena = prvaSmena.Trim();
@@ -128,7 +128,7 @@ namespace telmeNex
                 // Element names must stay identical to those matched in GetFromXML, or the values
                 // will not load back.
                 writer.WriteStartElement("Connection");
-                writer.WriteElementString("FolderPath", xml.FolderPat);
+                writer.WriteElementString("FolderPath", xml.FolderPath);
                 writer.WriteElementString("ZaboravenStatus", xml.ZaboravenStatus);
                 writer.WriteElementString("ExportFolderPath", xml.PathExport);
                 writer.WriteElementString("PrvaSmena", xml.PrvaSmena);

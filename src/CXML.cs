@@ -17,7 +17,7 @@ namespace telmeNex
         private string m_VtoraSmena;
         private string m_TretaSmena;
         private string m_DozvolenoVremeZaSmena;
-        private string m_AdminstracijaDept;
+        private string m_AdministracijaDept;
         private string m_AdministracijaSmena;
         private string m_AdministracijaDozvolenoVreme;
         
@@ -30,9 +30,9 @@ namespace telmeNex
         }
 
         /// <summary>
-        /// Reads and writes m_Path, the data folder; the property name differs from the field name.
+        /// The data folder.
         /// </summary>
-        public string FolderPat
+        public string FolderPath
         {
             get { return m_Path; }
             set { m_Path = value; }
@@ -74,13 +74,10 @@ namespace telmeNex
             set { m_DozvolenoVremeZaSmena = value; }
         }
 
-        /// <summary>
-        /// Backed by m_AdminstracijaDept, whose spelling differs from the property name.
-        /// </summary>
         public string AdministracijaDept
         {
-            get { return m_AdminstracijaDept; }
-            set { m_AdminstracijaDept = value; }
+            get { return m_AdministracijaDept; }
+            set { m_AdministracijaDept = value; }
         }
 
         public string AdministracijaSmena
@@ -107,7 +104,7 @@ namespace telmeNex
             m_VtoraSmena = String.Empty;
             m_TretaSmena = String.Empty;
             m_DozvolenoVremeZaSmena = String.Empty;
-            m_AdminstracijaDept = String.Empty;
+            m_AdministracijaDept = String.Empty;
             m_AdministracijaSmena = String.Empty;
             m_AdministracijaDozvolenoVreme = String.Empty;
         }

@@ -13,11 +13,11 @@ namespace telmeNex
         /// kept so the position can be reset.
         /// </summary>
         private int m_StartRow = 1;
-        private int m_StartCollumn = 1;
-        private int m_Collumn = 1;
+        private int m_StartColumn = 1;
+        private int m_Column = 1;
         private int m_Row = 1;
 
-        //Table of collumn Attributes, for numeric conversion for Excel 
+        //Table of column Attributes, for numeric conversion for Excel 
         private string[] Letters = { "A", "B", "C", "D", "E", "F", "G", "H", "I", 
                                  "J", "K", "L", "M", "N", "O", "P", "Q", "R", "S", 
                                  "T", "U", "V", "W", "X", "Y", "Z"};
@@ -27,18 +27,18 @@ namespace telmeNex
         {
         }
         //Constructor
-        public ExcelCell(int row, int collumn)
+        public ExcelCell(int row, int column)
         {
             this.m_Row = row;
-            this.m_Collumn = collumn;
+            this.m_Column = column;
             this.m_StartRow = row;
-            this.m_StartCollumn = collumn;
+            this.m_StartColumn = column;
         }
 
         //GET Excel String for actual clmn
         private string ColumnToExcelColumn()
         {
-            return IntToStr(this.m_Collumn).Trim();
+            return IntToStr(this.m_Column).Trim();
         }
 
         public string Cell
@@ -74,9 +74,9 @@ namespace telmeNex
             this.m_Row += 1;
         }
 
-        public void NextCollumn()
+        public void NextColumn()
         {
-            this.m_Collumn += 1;
+            this.m_Column += 1;
         }
 
         public void ResetRow()
@@ -87,9 +87,9 @@ namespace telmeNex
         /// <summary>
         /// Returns to the starting column, not to column 1.
         /// </summary>
-        public void ResetCollumn()
+        public void ResetColumn()
         {
-            this.m_Collumn = this.m_StartCollumn;
+            this.m_Column = this.m_StartColumn;
         }
     }//END OF CLASS
 }

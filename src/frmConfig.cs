@@ -82,7 +82,7 @@ namespace telmeNex
         /// <param name="myxml">CXML holds config file setings</param>
         private void ObjectToControl(CXML myxml)
         {
-            txtImport.Text = myxml.FolderPat.Trim();
+            txtImport.Text = myxml.FolderPath.Trim();
             txtExport.Text = myxml.PathExport.Trim();
             txtStatusCasovi.Text = myxml.ZaboravenStatus.Trim();
             // A shift is stored as "start-end", with the start time in characters 0 to 7 and the
@@ -114,7 +114,7 @@ namespace telmeNex
         {
             //read the xml values so we can replase the text file values only
             m_xml = m_getANDsetXML.GetFromXML();
-            m_xml.FolderPat = txtImport.Text.Trim(); // import file path
+            m_xml.FolderPath = txtImport.Text.Trim(); // import file path
             m_xml.PathExport = txtExport.Text.Trim(); //export file path
             m_xml.ZaboravenStatus = txtStatusCasovi.Text.Trim();
             // Joining the two times with "-" produces the same "start-end" layout that

@@ -668,7 +668,7 @@ namespace telmeNex
         /// <param name="doDatum"></param>
         private void ParseTextANDFillVraboteni(DateTime odDatum, DateTime doDatum)
         {          
-            // Reads one log file per day of the period from FolderPat and adds its lines to
+            // Reads one log file per day of the period from FolderPath and adds its lines to
             // dsParsedText. A missing or unreadable day file, or a bad line, is handled by the
             // inner catch, which still moves to the next day, so the loop always ends. A bad line
             // drops the rest of that day's file.
@@ -688,7 +688,7 @@ namespace telmeNex
                         string godina = rozdenoVreme.Substring(6, 4);
 
 
-                        myStreamReader = new StreamReader(new FileStream(m_xml.FolderPat + @"\MSG" + godina + mesec + den + ".txt", FileMode.Open, FileAccess.Read, FileShare.Read), System.Text.Encoding.UTF8);
+                        myStreamReader = new StreamReader(new FileStream(m_xml.FolderPath + @"\MSG" + godina + mesec + den + ".txt", FileMode.Open, FileAccess.Read, FileShare.Read), System.Text.Encoding.UTF8);
                         TextParser tp = new TextParser(myStreamReader);
 
                         string aLine = string.Empty;
@@ -1627,7 +1627,7 @@ namespace telmeNex
         /// </summary>
         private void FindVrabotenPoIme(string znakIme)
         {
-            ArrayList najdeniVraboteni = dsParsedText.ReturnVraboteniPoZNAIImePrezime(znakIme);
+            ArrayList najdeniVraboteni = dsParsedText.ReturnVraboteniPoZNACIImePrezime(znakIme);
             frmAllVraboteni frmAllVraboteni = new frmAllVraboteni();
             frmAllVraboteni.FillVraboteniInListView(najdeniVraboteni);
             frmAllVraboteni.SelectOneVraboten += new SelectOneOfAllVraboteniEventHandler(frmAllVraboteni_SelectOneVraboten);
@@ -1925,7 +1925,7 @@ namespace telmeNex
                         m_exportToExcel = new CExportToExcel();
                         m_exportToExcel.AddFileNameAndPath(location);
                         m_exportToExcel.Start();
-                        m_exportToExcel.CahngeActivSheet("General");
+                        m_exportToExcel.ChangeActiveSheet("General");
 
                         ArrayList vraboteni = dsParsedText.ReturnVraboteni();
                         prBarExport.Visible = true;

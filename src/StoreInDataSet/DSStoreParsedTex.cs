@@ -139,7 +139,7 @@ namespace telmeNex.StoreInDataSet
             return najdeni;
         }
 
-        public ArrayList ReturnVraboteniPoZNAIImePrezime(string znaciIme)
+        public ArrayList ReturnVraboteniPoZNACIImePrezime(string znaciIme)
         {
             ArrayList najdeni = new ArrayList();
             foreach (CVraboten vraboten in ReturnVraboteni())

@@ -50,7 +50,7 @@ namespace telmeNex.Tests
             DSStoreParsedTex ds = Polnenje();
             Assert.Single(ds.ReturnVraboteniPoZNACIID("120"));
             Assert.Equal(2, ds.ReturnVraboteniPoZNACIID("012").Count);
-            Assert.Equal("0120", ((CVraboten)ds.ReturnVraboteniPoZNAIImePrezime("ILIEV")[0]).VrabotenID);
+            Assert.Equal("0120", ((CVraboten)ds.ReturnVraboteniPoZNACIImePrezime("ILIEV")[0]).VrabotenID);
             Assert.Equal("Petar Petrovski", ds.ReturnVrabotenPoID("0012").VrabotenImePrezime);
             Assert.Null(ds.ReturnVrabotenPoID("001"));
             Assert.Null(ds.ReturnVrabotenPoImePrezime("petar petrovski"));
