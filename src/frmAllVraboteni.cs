@@ -75,11 +75,11 @@ namespace telmeNex
             {
                 // Enter raises the event only when a row is selected, and the window closes either
                 // way.
-                case (char)13:
+                case (char)Keys.Return:
                     OnSelectOneOfAllVraboteni();
                     Close();
                     break;
-                case (char)27:
+                case (char)Keys.Escape:
                     Close();
                     break;
             }

@@ -40,13 +40,13 @@ namespace telmeNex
         private void maskedtxtControl_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Marking Enter as handled stops the key press from going any further.
-            if (e.KeyChar == (char)13) //ENTER
+            if (e.KeyChar == (char)Keys.Return)
             {
                 e.Handled = true;
                 return;
             }
             // Escape is swallowed the same way.
-            if (e.KeyChar == (char)27) //Escape
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 e.Handled = true;
             }

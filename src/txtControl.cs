@@ -33,7 +33,7 @@ namespace telmeNex
 			}
 
 			//Cancel esc key
-			if(e.KeyChar==27)
+			if(e.KeyChar==(char)Keys.Escape)
 			{
 				e.Handled=true;
 			}
