@@ -68,8 +68,6 @@ namespace telmeNex
             InitializeComponent();
 
             m_getANDsetXML = new CGetAndSetXML();
-            m_xml = new CXML();
-            // This overwrites the instance created on the line above.
             m_xml = m_getANDsetXML.GetFromXML(); //read values from xml file
             ObjectToControl(m_xml);  //fill UI filds with the xml values
             // The dialog is shown from inside the constructor, so creating the form blocks until

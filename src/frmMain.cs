@@ -121,7 +121,6 @@ namespace telmeNex
 			InitializeComponent();
             
             m_getANDsetXML = new CGetAndSetXML();
-            m_xml = new CXML();
             m_xml = m_getANDsetXML.GetFromXML();
           
             // The helper's Escape button clears the view the same way Escape in the list does. Its
@@ -782,7 +781,7 @@ namespace telmeNex
                 m_vkupnoVreme = string.Empty;
                 // The day count and total presence restart here. The regular, overtime and night
                 // totals are reset by PregledPrisustvo instead.
-                m_vkupnoDenovi = new int();
+                m_vkupnoDenovi = 0;
 
                 //total za eden vraboten
                 int h = 0;
@@ -962,7 +961,7 @@ namespace telmeNex
                             vHolder.VrabotenDepart = toReport.VrabotenDepart;
                             vHolder.VrabotenVlez = vlez.ToLongTimeString().Trim();
                             vHolder.VrabotenIzlez = izlez.ToLongTimeString().Trim();
-                            vHolder.VrabotenPrisuten = System.Convert.ToString(izlez - vlez);
+                            vHolder.VrabotenPrisuten = (izlez - vlez).ToString();
                             vHolder.VrabotenGreskaStatus = greskaStatus;
                             vHolder.Datum = odDatum;
 
@@ -987,13 +986,13 @@ namespace telmeNex
                             m = aRabotenVreme.Minutes;
                             s = aRabotenVreme.Seconds;
 
-                            m_vkupnoVreme = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
+                            m_vkupnoVreme = string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s);
 
                             // The shift is judged from the entry time.
                             toReport.VrabotenSmena = ProveriRabotnaSmena(m_xml, vlez.ToLongTimeString().Trim(), toReport.VrabotenDepart);
 
                             //ova zna kolku iznosi rabotniot cas
-                            lvi.SubItems.Add(((TimeSpan)(izlez - vlez)).ToString());
+                            lvi.SubItems.Add((izlez - vlez).ToString());
 
                             // For the administration department the regular, overtime and night
                             // split is skipped. Those columns keep whatever values toReport
@@ -1014,7 +1013,7 @@ namespace telmeNex
                                     m = redovnaRabota.Minutes;
                                     s = redovnaRabota.Seconds;
 
-                                    toReport.VrabotenRedovnaRabota = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
+                                    toReport.VrabotenRedovnaRabota = string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s);
 
                                     aRabotenVremeDo = aRabotenVremeDo + redovnaRabota;
                                     dnevi = aRabotenVremeDo.Days;
@@ -1022,7 +1021,7 @@ namespace telmeNex
                                     m = aRabotenVremeDo.Minutes;
                                     s = aRabotenVremeDo.Seconds;
 
-                                    m_vkupnoRedovno = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
+                                    m_vkupnoRedovno = string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s);
                                 }
 
                                 // The same prekuvremenaRabota, already filled by
@@ -1036,7 +1035,7 @@ namespace telmeNex
                                     m = noknaRabota.Minutes;
                                     s = noknaRabota.Seconds;
 
-                                    toReport.VrabotenNocnaRabota = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
+                                    toReport.VrabotenNocnaRabota = string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s);
 
                                     aRabotenVremeNo = aRabotenVremeNo + noknaRabota;
                                     dnevi = aRabotenVremeNo.Days;
@@ -1044,7 +1043,7 @@ namespace telmeNex
                                     m = aRabotenVremeNo.Minutes;
                                     s = aRabotenVremeNo.Seconds;
 
-                                    m_vkupnoNokna = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
+                                    m_vkupnoNokna = string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s);
                                 }                          
 
                                 if (prekuvremenaRabota != TimeSpan.Zero)
@@ -1054,7 +1053,7 @@ namespace telmeNex
                                     m = prekuvremenaRabota.Minutes;
                                     s = prekuvremenaRabota.Seconds;
 
-                                    toReport.VrabotenPrekuvremenaRabota = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
+                                    toReport.VrabotenPrekuvremenaRabota = string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s);
 
                                     aRabotenVremePrek = aRabotenVremePrek + prekuvremenaRabota;
                                     dnevi = aRabotenVremePrek.Days;
@@ -1062,7 +1061,7 @@ namespace telmeNex
                                     m = aRabotenVremePrek.Minutes;
                                     s = aRabotenVremePrek.Seconds;
 
-                                    m_vkupnoPrekuvremeno = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
+                                    m_vkupnoPrekuvremeno = string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s);
                                 }
 
                             }
@@ -1072,8 +1071,8 @@ namespace telmeNex
                             vHolder.VrabotenNocnaRabota = toReport.VrabotenNocnaRabota;
                             vHolder.VrabotenSmena = toReport.VrabotenSmena;
 
-                            lvi.SubItems.Add(toReport.VrabotenRedovnaRabota.ToString());
-                            lvi.SubItems.Add(toReport.VrabotenPrekuvremenaRabota.ToString());
+                            lvi.SubItems.Add(toReport.VrabotenRedovnaRabota);
+                            lvi.SubItems.Add(toReport.VrabotenPrekuvremenaRabota);
                             lvi.SubItems.Add(toReport.VrabotenNocnaRabota.Trim());
                             lvi.SubItems.Add(toReport.VrabotenSmena);
 
@@ -1125,7 +1124,7 @@ namespace telmeNex
             try
             {
                 m_vkupnoVreme = string.Empty;
-                m_vkupnoDenovi = new int();
+                m_vkupnoDenovi = 0;
 
                 //total za eden vraboten
                 int h = 0;
@@ -1267,7 +1266,7 @@ namespace telmeNex
                                 vHolder.VrabotenDepart = toReport.VrabotenDepart;
                                 vHolder.VrabotenVlez = vlez.ToLongTimeString().Trim();
                                 vHolder.VrabotenIzlez = izlez.ToLongTimeString().Trim();
-                                vHolder.VrabotenPrisuten = System.Convert.ToString(izlez - vlez);
+                                vHolder.VrabotenPrisuten = (izlez - vlez).ToString();
                                 vHolder.VrabotenGreskaStatus = greskaStatus;
                                 vHolder.Datum = odDatum;
 
@@ -1281,7 +1280,7 @@ namespace telmeNex
                                 m = aRabotenVreme.Minutes;
                                 s = aRabotenVreme.Seconds;
 
-                                m_vkupnoVreme = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
+                                m_vkupnoVreme = string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s);
 
                                 toReport.VrabotenSmena = ProveriRabotnaSmena(m_xml, vlez.ToLongTimeString().Trim(), toReport.VrabotenDepart);
 
@@ -1298,7 +1297,7 @@ namespace telmeNex
                                         m = redovnaRabota.Minutes;
                                         s = redovnaRabota.Seconds;
 
-                                        toReport.VrabotenRedovnaRabota = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
+                                        toReport.VrabotenRedovnaRabota = string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s);
 
                                         aRabotenVremeDo = aRabotenVremeDo + redovnaRabota;
                                         dnevi = aRabotenVremeDo.Days;
@@ -1306,7 +1305,7 @@ namespace telmeNex
                                         m = aRabotenVremeDo.Minutes;
                                         s = aRabotenVremeDo.Seconds;
 
-                                        m_vkupnoRedovno = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
+                                        m_vkupnoRedovno = string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s);
                                     }
 
 
@@ -1318,7 +1317,7 @@ namespace telmeNex
                                         m = noknaRabota.Minutes;
                                         s = noknaRabota.Seconds;
 
-                                        toReport.VrabotenNocnaRabota = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
+                                        toReport.VrabotenNocnaRabota = string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s);
 
                                         aRabotenVremeNo = aRabotenVremeNo + noknaRabota;
                                         dnevi = aRabotenVremeNo.Days;
@@ -1326,7 +1325,7 @@ namespace telmeNex
                                         m = aRabotenVremeNo.Minutes;
                                         s = aRabotenVremeNo.Seconds;
 
-                                        m_vkupnoNokna = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
+                                        m_vkupnoNokna = string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s);
                                     }                          
 
                                     if (prekuvremenaRabota != TimeSpan.Zero)
@@ -1336,7 +1335,7 @@ namespace telmeNex
                                         m = prekuvremenaRabota.Minutes;
                                         s = prekuvremenaRabota.Seconds;
 
-                                        toReport.VrabotenPrekuvremenaRabota = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
+                                        toReport.VrabotenPrekuvremenaRabota = string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s);
 
                                         aRabotenVremePrek = aRabotenVremePrek + prekuvremenaRabota;
                                         dnevi = aRabotenVremePrek.Days;
@@ -1344,7 +1343,7 @@ namespace telmeNex
                                         m = aRabotenVremePrek.Minutes;
                                         s = aRabotenVremePrek.Seconds;
 
-                                        m_vkupnoPrekuvremeno = System.Convert.ToString(string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s));
+                                        m_vkupnoPrekuvremeno = string.Format("{0:D2}:{1:D2}:{2:D2}", h, m, s);
                                     }
 
                                 }
@@ -1388,12 +1387,9 @@ namespace telmeNex
             // the settings.
             bool ret = false;
 
-            TimeSpan aVlezDo = new TimeSpan(vIzlez.Hour, vIzlez.Minute, vIzlez.Second);
-            TimeSpan pom = aVlezDo;
-            TimeSpan nolc = new TimeSpan(0, 0, 0);
-            pom = pom - nolc;
+            TimeSpan vremeIzlez = new TimeSpan(vIzlez.Hour, vIzlez.Minute, vIzlez.Second);
 
-            if ((pom.Hours - 8) < 0)
+            if ((vremeIzlez.Hours - 8) < 0)
             {
                 ret = true;
             }
