@@ -678,13 +678,13 @@ namespace telmeNex
                     StreamReader myStreamReader = null;
                     try
                     {
-                        string rozdenoVreme = System.Convert.ToString(odDatum);
+                        string datum = System.Convert.ToString(odDatum);
                         // The date parts are cut by position from the culture's date string, which
                         // must be laid out "dd.MM.yyyy …". With that layout, the file for a day is
                         // MSGyyyyMMdd.txt.
-                        string den = rozdenoVreme.Substring(0, 2);
-                        string mesec = rozdenoVreme.Substring(3, 2);
-                        string godina = rozdenoVreme.Substring(6, 4);
+                        string den = datum.Substring(0, 2);
+                        string mesec = datum.Substring(3, 2);
+                        string godina = datum.Substring(6, 4);
 
 
                         myStreamReader = new StreamReader(new FileStream(m_xml.FolderPath + @"\MSG" + godina + mesec + den + ".txt", FileMode.Open, FileAccess.Read, FileShare.Read), System.Text.Encoding.UTF8);
@@ -847,8 +847,8 @@ namespace telmeNex
                                     // An exit before 08:00 is counted as the end of a shift begun
                                     // the day before, which FindSmenaSledenDen already paired from
                                     // that day. So no row and no "нема влез" come from it here.
-                                    bool enostisen = DropSmenaSledenDen(izlez);
-                                    if (enostisen)
+                                    bool isMinimumeden = DropSmenaSledenDen(izlez);
+                                    if (isMinimumeden)
                                     {
                                         greskaStatus = "";
                                         isIzlez = false;
@@ -1405,7 +1405,7 @@ namespace telmeNex
             // entry at 15:30 reaches 23:45 and does not. Returns the VrabotenIzlez of the first
             // EXT on that day, or empty. DozvolenoVremeZaSmena must be numeric here, because there
             // is no fallback to zero for an empty value.
-            string dozvolenDen = string.Empty;
+            string izlezSledenDen = string.Empty;
 
             DateTime casMozno = vVlez.AddHours(8);
             casMozno = casMozno.AddMinutes(System.Convert.ToInt32(m_xml.DozvolenoVremeZaSmena));
@@ -1416,13 +1416,13 @@ namespace telmeNex
                 {
                     if (toCompare.VrabotenStatus == "EXT")
                     {
-                        dozvolenDen = toCompare.VrabotenIzlez;
+                        izlezSledenDen = toCompare.VrabotenIzlez;
                         break;                                        
                     }
                 }
             }
 
-            return dozvolenDen;//ako vrati prazno nema takov sleden den
+            return izlezSledenDen;//ako vrati prazno nema takov sleden den
         }
           
         /// <summary>
@@ -1439,7 +1439,7 @@ namespace telmeNex
             // VrabotenVlez of the last non-EXT record after the match anywhere in the day, and is
             // empty when none follows or nothing matches. The caller uses it only when no EXT
             // follows the entry, so there it is the day's last entry.
-            string vratiDen = string.Empty;
+            string posledenVlez = string.Empty;
             string pomP= vVlez.ToLongTimeString();
             bool isPromena = false;
             ArrayList rabotniCasovi = dsParsedText.ReturnRabotniCasovi(vID.Trim(), odDatum);
@@ -1456,7 +1456,7 @@ namespace telmeNex
                         if (((CVraboten)rabotniCasovi[i]).VrabotenStatus == "EXT")
                             break;
                         
-                        vratiDen = ((CVraboten)rabotniCasovi[i]).VrabotenVlez.Trim();
+                        posledenVlez = ((CVraboten)rabotniCasovi[i]).VrabotenVlez.Trim();
                     }
                 }
 
@@ -1466,7 +1466,7 @@ namespace telmeNex
                 indeks += 1;
             }
 
-            return vratiDen;
+            return posledenVlez;
         }
 
         //vrakja Izlez-od specifikaciaj za sekojdnevnoto pracenje
